@@ -13,6 +13,7 @@ namespace EHTrackBar
     /// </summary>
     [DesignTimeVisible(false)]
     [ToolboxItem(false)]
+    [TypeConverter(typeof(EHTrackBarConfigTypeConverter))]
     public class EHTrackBarConfig
     {
         #region Vars

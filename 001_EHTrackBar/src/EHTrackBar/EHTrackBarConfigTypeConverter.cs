@@ -513,6 +513,14 @@ namespace EHTrackBar
         }
 
         /// <summary>
+        /// The property grid asks this first and only calls GetProperties when it is true.
+        /// </summary>
+        public override bool GetPropertiesSupported(ITypeDescriptorContext context)
+        {
+            return true;
+        }
+
+        /// <summary>
         /// Builds a new collection on every call, and ignores both the value and the attribute
         /// filter passed in. The grid therefore always lists all properties, whatever filter it
         /// asks with.
@@ -571,7 +579,7 @@ namespace EHTrackBar
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickThickFrequency", typeof(float), m_tickThickFrequencyAttrib));
 
-            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickTickHeight", typeof(float), m_tickTickHeightAttrib));
+            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickThickHeight", typeof(float), m_tickTickHeightAttrib));
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickColor", typeof(System.Drawing.Color), m_tickColorAttrib));
 
@@ -591,7 +599,7 @@ namespace EHTrackBar
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TextFormat", typeof(string), m_textFormatAttrib));
 
-            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TextFrequency", typeof(float), m_textFrequencyAttrib));
+            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TextFrequency", typeof(int), m_textFrequencyAttrib));
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "LeftTextSpace", typeof(int), m_leftTextSpaceAttrib));
          
