@@ -141,6 +141,7 @@ namespace EHTrackBarExample
       this.Controls.Add(this.lbl_Value);
       this.Controls.Add(this.pg_Config);
       this.Name = "frm_Example";
+      this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm_Example_FormClosed);
       this.Text = "EHTrackBar Example";
       this.ResumeLayout(false);
       this.PerformLayout();

@@ -144,6 +144,8 @@ namespace Jalvirio.Simu.Common
 		{    	
 			// Must run before InitOptions, SaveOptions and InitApp, which all use Vars.
 			Vars = new GlobalVars(sAppDir);
+			// The ini file lies in the data folder; frm_Test opens it through GlobalVars.IniFileName.
+			GlobalVars.IniFileName = Vars.sDirectory + ini;
 			
 			MessageBoxManager.OK = "OK";
 			MessageBoxManager.Cancel = "Cancel";
