@@ -1,6 +1,6 @@
 // Stand-in for the MessageBoxManager library, which the simulator uses to fix the button captions
 // of its message boxes. It keeps the captions FormMainBase.Init sets; Mono's message boxes show
-// these English captions already, so Register only notes that it was called.
+// these English captions already, so Register has nothing to do.
 namespace System.Windows.Forms
 {
     public static class MessageBoxManager
@@ -13,11 +13,8 @@ namespace System.Windows.Forms
         public static string Yes = "Yes";
         public static string No = "No";
 
-        private static bool registered;
-
         public static void Register()
         {
-            registered = true;
         }
     }
 }

@@ -51,10 +51,13 @@ static const uint8_t cursor_colours[] = { 0xE0, 0xFC, 0x03, 0xFF, 0xE3 };
 #define BAR_PITCH  36
 #define BAR_MAXW   560
 
-/* timing statistics of one part (clock() ticks) */
+/* timing statistics of one part, in 0.1 us of the monotonic clock: the period is the time
+   between the starts of two consecutive calls, the duration the time one call took */
 typedef struct {
     uint32_t count;
-    clock_t last, min, max, total, first_start, last_end;
+    uint64_t last_start;
+    uint64_t period_min, period_max, period_total;
+    uint64_t duration_min, duration_max, duration_total;
 } timing_t;
 
 enum { T_DISPLAY = 0, T_KEYBOARD = 1, T_INPUTS = 2 };
@@ -170,30 +173,33 @@ static void fmt_fixed(char *out, size_t size, double v, int decimals)
         snprintf(out, size, "%s%llu", neg ? "-" : "", x);
 }
 
-static void timing_start(clock_t *t0)
+static uint64_t now_100ns(void)
 {
-    *t0 = clock();
+    struct timespec ts;
+    clock_gettime(CLOCK_MONOTONIC, &ts);
+    return (uint64_t)ts.tv_sec * 10000000u + (uint64_t)ts.tv_nsec / 100u;
 }
 
-static void timing_stop(int part, clock_t t0)
+static void timing_start(uint64_t *t0)
+{
+    *t0 = now_100ns();
+}
+
+static void timing_stop(int part, uint64_t t0)
 {
     timing_t *t = &dev.timing[part];
-    clock_t t1 = clock(), d = t1 - t0;
-    if (t->count == 0) {
-        t->first_start = t0;
-        t->min = d;
+    uint64_t d = now_100ns() - t0;
+    if (t->count > 0) {
+        uint64_t p = t0 - t->last_start;
+        if (t->count == 1 || p < t->period_min) t->period_min = p;
+        if (p > t->period_max) t->period_max = p;
+        t->period_total += p;
     }
-    if (d < t->min) t->min = d;
-    if (d > t->max) t->max = d;
-    t->last = d;
-    t->total += d;
-    t->last_end = t1;
+    if (t->count == 0 || d < t->duration_min) t->duration_min = d;
+    if (d > t->duration_max) t->duration_max = d;
+    t->duration_total += d;
+    t->last_start = t0;
     t->count++;
-}
-
-static double ticks_ms(clock_t c)
-{
-    return (double)c * 1000.0 / (double)CLOCKS_PER_SEC;
 }
 
 static int any_error(void)
@@ -409,7 +415,7 @@ EXPORT void SetConfig(int32_t config)
 
 EXPORT void SetKeyboardEvent(uint32_t key, uint32_t state)
 {
-    clock_t t0;
+    uint64_t t0;
     init_state();
     timing_start(&t0);
     if (state == 0) {
@@ -443,7 +449,7 @@ EXPORT void SetKeyboardEvent(uint32_t key, uint32_t state)
 
 EXPORT uint32_t GetDisplay(uint8_t *dotMatrix, uint32_t size)
 {
-    clock_t t0;
+    uint64_t t0;
     uint32_t n = size < DISP_SIZE ? size : DISP_SIZE;
     init_state();
     timing_start(&t0);
@@ -528,7 +534,7 @@ EXPORT uint32_t GetAIRange(uint32_t channel, float *min, float *max, uint16_t *u
 
 EXPORT void SetAI(uint32_t channel, float value)
 {
-    clock_t t0;
+    uint64_t t0;
     init_state();
     timing_start(&t0);
     if (channel < NUM_AI)
@@ -560,7 +566,7 @@ EXPORT uint32_t GetHart(uint32_t channel, uint32_t row, uint16_t *line, uint32_t
 
 EXPORT void SetDI(uint32_t index, uint8_t on)
 {
-    clock_t t0;
+    uint64_t t0;
     init_state();
     timing_start(&t0);
     if (index < NUM_DI)
@@ -636,12 +642,11 @@ EXPORT void DoDebug(uint32_t level)
     dev.debug_level = level;
 }
 
-/* name, calls, then last/min/max/mean/total/span in ms (CPU time, clock()) */
+/* name, calls, period avg/min/max, duration avg/min/max (0.1 us) */
 EXPORT int32_t Debug_GetTiming(uint16_t id, uint16_t *line, uint32_t length)
 {
-    char text[256], v[6][32];
+    char text[256];
     const timing_t *t;
-    double times[6];
 
     init_state();
     if (id >= NUM_TIMING) {
@@ -649,16 +654,12 @@ EXPORT int32_t Debug_GetTiming(uint16_t id, uint16_t *line, uint32_t length)
         return 0;
     }
     t = &dev.timing[id];
-    times[0] = ticks_ms(t->last);
-    times[1] = ticks_ms(t->min);
-    times[2] = ticks_ms(t->max);
-    times[3] = t->count ? ticks_ms(t->total) / t->count : 0.0;
-    times[4] = ticks_ms(t->total);
-    times[5] = t->count ? ticks_ms(t->last_end - t->first_start) : 0.0;
-    for (int i = 0; i < 6; i++)
-        fmt_fixed(v[i], sizeof v[i], times[i], 3);
-    snprintf(text, sizeof text, "%s\t%u\t%s\t%s\t%s\t%s\t%s\t%s", timing_names[id],
-             (unsigned)t->count, v[0], v[1], v[2], v[3], v[4], v[5]);
+    snprintf(text, sizeof text, "%s\t%u\t%llu\t%llu\t%llu\t%llu\t%llu\t%llu", timing_names[id],
+             (unsigned)t->count,
+             (unsigned long long)(t->count > 1 ? t->period_total / (t->count - 1) : 0),
+             (unsigned long long)t->period_min, (unsigned long long)t->period_max,
+             (unsigned long long)(t->count ? t->duration_total / t->count : 0),
+             (unsigned long long)t->duration_min, (unsigned long long)t->duration_max);
     put_str(line, length, text);
     return 1;
 }

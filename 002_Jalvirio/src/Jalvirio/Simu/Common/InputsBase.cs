@@ -30,9 +30,6 @@ namespace Jalvirio.Simu.Common
     protected int MaxSlots;
     protected int MaxAnalogPerCard;
     protected int MaxAnalogIn;
-    protected int MaxAnalogOut;
-    protected int MaxALogic;
-    protected int MaxFreq;
     protected int MaxDLP;
     protected int MaxDLN;
 
@@ -43,9 +40,6 @@ namespace Jalvirio.Simu.Common
       MaxSlots = maxSlots;
       MaxAnalogPerCard = maxAnalogPerCard;
       MaxAnalogIn = maxAnalogIn;
-      MaxAnalogOut = maxAnalogOut;
-      MaxALogic = maxALogic;
-      MaxFreq = maxFreq;
       MaxDLP = maxDLP;
       MaxDLN = maxDLN;
       st_Hart = new ST_Hart[MaxAnalogIn];
