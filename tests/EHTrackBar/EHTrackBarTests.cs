@@ -33,7 +33,7 @@ namespace Tests.EHTrackBar
             return bmp;
         }
 
-        /// <summary>The tracker rectangle of the last paint.</summary>
+        /// <summary>The tracker rectangle of the last paint, where a click grabs it.</summary>
         public RectangleF Tracker
         {
             get { return (RectangleF)typeof(Components.EHTrackBar).GetField("m_trackerRect", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this); }
@@ -108,72 +108,32 @@ namespace Tests.EHTrackBar
         }
 
         [Fact]
-        public void IncrementDecrement_StepAndStopAtLimits()
-        {
-            TestBar bar = Bar(Config("H", Orientation.Horizontal));
-            List<float> reported = new List<float>();
-            bar.ValueChanged += (s, v) => reported.Add(v);
-
-            // Without a value yet, Increment jumps straight to Maximum and Decrement to Minimum.
-            bar.Increment(1);
-            Assert.Equal(100, bar.Value);
-            TestBar fresh = Bar(Config("H", Orientation.Horizontal));
-            fresh.Decrement(1);
-            Assert.Equal(0, fresh.Value);
-
-            bar.Decrement(25);
-            Assert.Equal(75, bar.Value);
-            bar.Decrement(80);
-            Assert.Equal(0, bar.Value);
-            bar.Increment(30);
-            Assert.Equal(30, bar.Value);
-            bar.Increment(80);
-            Assert.Equal(100, bar.Value);
-            // At the limit the value stays and is reported again.
-            bar.Increment(5);
-            Assert.Equal(new float[] { 100, 75, 0, 30, 100, 100 }, reported);
-        }
-
-        [Fact]
-        public void ProcessCmdKey_StepsWithSmallAndLargeChange()
+        public void ProcessCmdKey_StepsWithSmallAndLargeChangeAndStopsAtLimits()
         {
             EHTrackBarConfig config = Config("H", Orientation.Horizontal);
             config.SmallChange = 1;
             config.LargeChange = 10;
             TestBar bar = Bar(config);
-            bar.Value = 50;
+            List<float> reported = new List<float>();
+            bar.ValueChanged += (s, v) => reported.Add(v);
 
-            Assert.True(bar.Key(Keys.Right));
-            Assert.Equal(51, bar.Value);
-            bar.Key(Keys.Up);
-            Assert.Equal(52, bar.Value);
-            bar.Key(Keys.Left);
-            bar.Key(Keys.Down);
-            Assert.Equal(50, bar.Value);
-            bar.Key(Keys.PageUp);
-            Assert.Equal(60, bar.Value);
-            bar.Key(Keys.PageDown);
-            bar.Key(Keys.PageDown);
-            Assert.Equal(40, bar.Value);
-            bar.Key(Keys.Home);
-            Assert.Equal(100, bar.Value);
-            bar.Key(Keys.End);
-            Assert.Equal(0, bar.Value);
-        }
-
-        [Fact]
-        public void ProcessCmdKey_IgnoresOtherKeysAndMessages()
-        {
-            TestBar bar = Bar(Config("H", Orientation.Horizontal));
-            bar.Value = 50;
-
-            // WM_KEYUP is swallowed, modified and unknown keys go to the base handler.
-            Assert.True(bar.Key(Keys.Right, 0x101));
-            Assert.False(bar.Key(Keys.Shift | Keys.Right));
-            Assert.False(bar.Key(Keys.A));
-            // WM_SYSKEYDOWN steps like WM_KEYDOWN.
+            // Without a value yet, Increment jumps straight to Maximum. Steps past a limit stop at
+            // it; at a limit the value stays and is reported again. WM_SYSKEYDOWN steps like
+            // WM_KEYDOWN.
+            Assert.True(bar.Key(Keys.Up));
+            foreach (Keys key in new[] { Keys.PageDown, Keys.Left, Keys.PageUp, Keys.PageUp, Keys.End, Keys.Down })
+            {
+                bar.Key(key);
+            }
             bar.Key(Keys.Right, 0x104);
-            Assert.Equal(51, bar.Value);
+            bar.Key(Keys.PageDown);
+            bar.Key(Keys.Home);
+            Assert.Equal(new float[] { 100, 90, 89, 99, 100, 0, 0, 1, 0, 100 }, reported);
+
+            // WM_KEYUP is swallowed, modified keys go to the base handler.
+            Assert.True(bar.Key(Keys.Left, 0x101));
+            Assert.False(bar.Key(Keys.Shift | Keys.Left));
+            Assert.Equal(100, bar.Value);
         }
 
         [Fact]
@@ -196,15 +156,11 @@ namespace Tests.EHTrackBar
             Assert.Equal(0, bar.Value);
             Assert.Equal(3, scrolls);
             Assert.Equal(new float[] { 50, 100, 0 }, reported);
-        }
 
-        [Fact]
-        public void MouseDown_Vertical_MeasuresFromBottom()
-        {
-            TestBar bar = Bar(Config("V", Orientation.Vertical));
+            // Vertical bars measure from the bottom.
+            bar = Bar(Config("V", Orientation.Vertical));
             bar.Render().Dispose();
             float x = bar.Tracker.Left + bar.Tracker.Width / 2;
-
             bar.Down(x, 110);
             Assert.Equal(50, bar.Value);
             bar.Down(x, 15);
@@ -311,29 +267,35 @@ namespace Tests.EHTrackBar
         [Fact]
         public void OnPaint_DrawsTrackerAtValue()
         {
-            // Horizontal: the tracker's left edge is 10 + 1.8 * value, its top is below the
-            // label and tick bands. Vertical: the bottom edge is 210 - 1.8 * value.
             foreach (Orientation orientation in new[] { Orientation.Horizontal, Orientation.Vertical })
             {
-                TestBar bar = Bar(Config("T", orientation));
+                EHTrackBarConfig config = Config("T", orientation);
+                TestBar bar = Bar(config);
+                // The first paint puts the value at DefaultValue.
                 bar.Render().Dispose();
-                foreach (float value in new float[] { 0, 100 })
+                bar.Value = 25;
+                SizeF label;
+                Rectangle blue;
+                using (Bitmap bmp = bar.Render())
                 {
-                    bar.Value = value;
-                    Rectangle blue;
-                    using (Bitmap bmp = bar.Render())
-                    {
-                        blue = Bounds(bmp, TrackerBlue);
-                    }
-                    float along = 10 + 1.8f * value + 10;
-                    PointF centre = orientation == Orientation.Horizontal
-                        ? new PointF(along, bar.Tracker.Top + 10)
-                        : new PointF(bar.Tracker.Left + 10, 220 - along);
-                    Assert.InRange(blue.Left + blue.Width / 2f, centre.X - 3, centre.X + 3);
-                    Assert.InRange(blue.Top + blue.Height / 2f, centre.Y - 3, centre.Y + 3);
-                    Assert.InRange(blue.Width, 10, 22);
-                    Assert.InRange(blue.Height, 10, 22);
+                    using (Graphics g = Graphics.FromImage(bmp))
+                        label = g.MeasureString("100", config.Font);
+                    blue = Bounds(bmp, TrackerBlue);
                 }
+                // Along the bar the tracker's centre travels the length less both indents and
+                // the tracker from indent + tracker / 2; vertical bars count from the bottom.
+                float along = 10 + (220 - 2 * 10 - 20) * 25 / 100f + 10;
+                // Across it the indent, the label band and the tick band come before it.
+                float across = orientation == Orientation.Horizontal
+                    ? 10 + label.Height + config.TickHeight + 1 + 10
+                    : 10 + label.Width + config.TickHeight + 1 + 10;
+                PointF centre = orientation == Orientation.Horizontal
+                    ? new PointF(along, across)
+                    : new PointF(across, 220 - along);
+                Assert.InRange(blue.Left + blue.Width / 2f, centre.X - 3, centre.X + 3);
+                Assert.InRange(blue.Top + blue.Height / 2f, centre.Y - 3, centre.Y + 3);
+                Assert.InRange(blue.Width, 10, 22);
+                Assert.InRange(blue.Height, 10, 22);
             }
         }
 

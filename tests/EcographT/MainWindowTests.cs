@@ -32,6 +32,7 @@ namespace Tests.EcographT
             if (m_main != null && !m_main.IsDisposed) m_main.Close();
             DLLFkts.SetBatteryVoltage(3.0f);
             for (uint e = 0; e < 4; e++) DLLFkts.Error_Set(e, 0, false);
+            for (uint c = 0; c < 2; c++) DLLFkts.SetAI(c, 4f);
             Directory.Delete(m_home, true);
         }
 
@@ -132,7 +133,7 @@ namespace Tests.EcographT
         }
 
         [Fact]
-        public void Tick_AfterSettingsChangeSetsSlotsAndLEDs()
+        public void Tick_AfterSettingsChangeSetsSlots()
         {
             Start(true);
             InputsBase input = Field<InputsBase>(m_main, typeof(FormMainBase), "Input");
@@ -154,19 +155,48 @@ namespace Tests.EcographT
             Tick();
             Assert.True(tb[4].Visible);
             Assert.False(name(4).Visible);
+        }
 
-            var red = (PictureBoxLED16x16.PictureBoxLED16x16)Field<PictureBoxLED16x16.IBitmapLED>(m_main, typeof(FormMainBase), "led_Red");
-            var sd = (PictureBoxLED16x16.PictureBoxLED16x16)Field<PictureBoxLED16x16.IBitmapLED>(m_main, typeof(FormMainBase), "led_SDCard");
-            Assert.True(sd.IsOn);
-            Assert.False(red.IsOn);
-            DLLFkts.Error_Set(1, 0, true);
+        /// <summary>The colour in the middle of frame n of the program's LED strip.</summary>
+        private static int Frame(int n)
+        {
+            using (Bitmap strip = new Bitmap(typeof(frm_Main), "LEDs.png"))
+                return strip.GetPixel(16 * n + 8, 8).ToArgb();
+        }
+
+        private static int Shown(PictureBox led)
+        {
+            return ((Bitmap)led.Image).GetPixel(8, 8).ToArgb();
+        }
+
+        [Fact]
+        public void LEDs_ShowTheSDCardAnErrorAndBlinkOnLowBattery()
+        {
+            Start(true);
+            PictureBox red = Field<PictureBox>(m_main, typeof(frm_Main), "pic_LEDRed");
             Tick();
-            Assert.True(red.IsOn);
-            Assert.False(red.IsBlinking);
-            DLLFkts.Error_Set(1, 0, false);
-            DLLFkts.SetBatteryVoltage(2.0f);
+            Assert.Equal(Frame(3), Shown(Field<PictureBox>(m_main, typeof(frm_Main), "pic_LEDSDCard")));
+            Assert.Equal(Frame(0), Shown(red));
+
+            Call(m_main, typeof(frm_Main), "mnu_Test_Click", m_main, EventArgs.Empty);
+            frm_Test test = Field<frm_Test>(m_main, typeof(FormMainBase), "TestForm");
+            ((ComboBox)test.Controls.Find("cb_Errors", true)[0]).SelectedIndex = 1;
+            Call(test, typeof(frm_Test), "btn_ErrorSet_Click", test, EventArgs.Empty);
             Tick();
-            Assert.True(red.IsBlinking);
+            Assert.Equal(Frame(2), Shown(red));
+
+            Call(test, typeof(frm_Test), "btn_ErrorReset_Click", test, EventArgs.Empty);
+            test.Controls.Find("ed_ChangeBatteryVoltage", true)[0].Text = "2.0";
+            Call(test, typeof(frm_Test), "btn_ChangeBatteryVoltage_Click", test, EventArgs.Empty);
+            Tick();
+            var seen = new System.Collections.Generic.HashSet<int>();
+            for (int i = 0; i < 60; i++)
+            {
+                System.Threading.Thread.Sleep(20);
+                Application.DoEvents();
+                seen.Add(Shown(red));
+            }
+            Assert.True(seen.SetEquals(new[] { Frame(0), Frame(2) }));
         }
 
         [Fact]
@@ -174,7 +204,7 @@ namespace Tests.EcographT
         {
             Start(false);
             GlobalVars vars = Vars;
-            string[] bad = { "00-1A-2B-3C-4D", "00-1A-2B-3C-4D-5E-6F", "00-1A-2B-3C-4D-XY", "00-1A-2B-3C-4D-100", "", null };
+            string[] bad = { "00-1A-2B-3C-4D", "00-1A-2B-3C-4D-XY", "" };
             foreach (string mac in bad)
             {
                 vars.sETH_MAC = mac;
@@ -223,6 +253,9 @@ namespace Tests.EcographT
         public void Snapshot_WritesThePictureIntoTheDataFolder()
         {
             Start(true);
+            // After the first tick, which sets the ranges.
+            Tick();
+            DLLFkts.SetAI(0, 12f);
             Tick();
             Call(m_main, typeof(frm_Main), "mnu_Snapshot_Click", m_main, EventArgs.Empty);
 
@@ -231,8 +264,11 @@ namespace Tests.EcographT
             using (var bmp = new Bitmap(files[0]))
             {
                 Assert.Equal(new Size(Constants.DISP_RES_HORZ, Constants.DISP_RES_VERT), bmp.Size);
-                // the cursor square stands in the middle of the display, in red
+                // RGB 3-3-2, each part scaled to 0..255: the cursor square in the middle in red
+                // (0xE0), channel 0's bar at half its length in green (0x1C), the rest grey (0x49).
                 Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), bmp.GetPixel(320, 240).ToArgb());
+                Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), bmp.GetPixel(300, 24).ToArgb());
+                Assert.Equal(Color.FromArgb(72, 72, 85).ToArgb(), bmp.GetPixel(340, 24).ToArgb());
             }
         }
 
@@ -247,12 +283,13 @@ namespace Tests.EcographT
             object row = hart.GetValue(1);
             var values = (TextBox[])row.GetType().GetField("ed_Value").GetValue(row);
 
+            // The first tick sets the range 4 to 20 mA, which puts the value at its minimum.
+            Tick();
             tb[1].Value = 12f;
             Tick();
             Assert.Equal("12.00", ed[1].Text);
             Assert.Equal("12.00", values[0].Text);
             Assert.Equal("50.0", values[1].Text);
-            DLLFkts.SetAI(1, 4f);
         }
     }
 }

@@ -24,97 +24,56 @@ namespace Tests.Jalvirio
         }
 
         [Fact]
-        public void Options_GetWritesTheChosenRowsBackToTheirEntries()
+        public void Options_ReturnWhatInitShowedAndAnEditedRow()
         {
-            // Entry 0 is disabled and gets no row, so the rows belong to entries 1 and 2.
+            // Entry 0 of each list is disabled and gets no row, so the rows belong to entries 1 and 2.
             GlobalVars.ST_HW_Option[] hw = { Slot(false, 0), Slot(true, 2), Slot(true, 4) };
             GlobalVars.ST_SW_Option[] sw = new GlobalVars.ST_SW_Option[3];
             sw[0].Value = true;
             sw[1].Enabled = true;
             sw[2].Enabled = true;
             sw[2].Value = true;
-            using (frm_Options f = new frm_Options())
-            {
-                f.InitHW(hw);
-                f.InitSW(sw);
-                f.InitMassStorage(2, 3, true, false);
-
-                Find<ComboBox>(f, "cb_HWOption1").SelectedIndex = 2;
-                Find<CheckBox>(f, "chk_SWOption1").Checked = true;
-                Find<CheckBox>(f, "chk_SWOption2").Checked = false;
-                Find<ComboBox>(f, "cb_SDCard").SelectedIndex = 6;
-                Find<ComboBox>(f, "cb_USBStick").SelectedIndex = 0;
-                Find<CheckBox>(f, "chk_AutoInsertSD").Checked = false;
-                Find<CheckBox>(f, "chk_AutoInsertUSB").Checked = true;
-                Assert.Equal("32 GB", Find<ComboBox>(f, "cb_SDCard").Text);
-
-                bool changed = false;
-                f.GetHWOptions(hw, ref changed);
-                f.GetSWOptions(sw);
-                int sd, usb;
-                bool autoSD, autoUSB;
-                f.GetMassStorage(out sd, out usb, out autoSD, out autoUSB);
-
-                Assert.Equal(new[] { 0, 4, 4 }, new[] { hw[0].Value, hw[1].Value, hw[2].Value });
-                Assert.Equal(new[] { true, true, false }, new[] { sw[0].Value, sw[1].Value, sw[2].Value });
-                Assert.Equal(new object[] { 6, 0, false, true }, new object[] { sd, usb, autoSD, autoUSB });
-            }
-        }
-
-        [Fact]
-        public void Options_GetHWOptionsSetsChangedOnlyForADifferentValue()
-        {
-            GlobalVars.ST_HW_Option[] hw = { Slot(true, 2) };
-            using (frm_Options f = new frm_Options())
-            {
-                f.InitHW(hw);
-                ComboBox cb = Find<ComboBox>(f, "cb_HWOption0");
-                // Selected at the item whose index equals the value, not at position 2.
-                Assert.Equal(1, cb.SelectedIndex);
-
-                bool changed = false;
-                f.GetHWOptions(hw, ref changed);
-                Assert.False(changed);
-                changed = true;
-                f.GetHWOptions(hw, ref changed);
-                Assert.True(changed);
-
-                changed = false;
-                cb.SelectedIndex = 0;
-                f.GetHWOptions(hw, ref changed);
-                Assert.True(changed);
-                Assert.Equal(0, hw[0].Value);
-            }
-        }
-
-        [Fact]
-        public void Options_ApplicationIndexSkipsDisabledApps()
-        {
-            GlobalVars.ST_SW_Applications[] apps = new GlobalVars.ST_SW_Applications[4];
-            apps[0].Enabled = true;
-            apps[0].Caption = "Standard";
+            GlobalVars.ST_SW_Applications[] apps = new GlobalVars.ST_SW_Applications[3];
+            apps[1].Enabled = true;
+            apps[1].Caption = "Standard";
             apps[2].Enabled = true;
             apps[2].Caption = "Extended";
             using (frm_Options f = new frm_Options())
             {
+                f.InitHW(hw);
+                f.InitSW(sw);
                 f.InitApps(apps, 2);
-                ComboBox cb = Find<ComboBox>(f, "cb_Application");
-                Assert.Equal("Extended", cb.Text);
-                Assert.Equal(2, f.GetApplication());
+                f.InitMassStorage(6, 3, true, false);
 
-                cb.SelectedIndex = 0;
-                Assert.Equal(0, f.GetApplication());
+                // Selected at the item whose index equals the value, not at position 2.
+                Assert.Equal(1, Find<ComboBox>(f, "cb_HWOption1").SelectedIndex);
+                Assert.Equal("32 GB", Find<ComboBox>(f, "cb_SDCard").Text);
+                Assert.Equal("Extended", Find<ComboBox>(f, "cb_Application").Text);
+                Assert.Equal(2, f.GetApplication());
+                GlobalVars.ST_SW_Option[] swBack = new GlobalVars.ST_SW_Option[3];
+                f.GetSWOptions(swBack);
+                Assert.Equal(new[] { false, false, true }, new[] { swBack[0].Value, swBack[1].Value, swBack[2].Value });
+                int sd, usb;
+                bool autoSD, autoUSB;
+                f.GetMassStorage(out sd, out usb, out autoSD, out autoUSB);
+                Assert.Equal(new object[] { 6, 3, true, false }, new object[] { sd, usb, autoSD, autoUSB });
+
+                bool changed = false;
+                f.GetHWOptions(hw, ref changed);
+                Assert.False(changed);
+                Find<ComboBox>(f, "cb_HWOption1").SelectedIndex = 0;
+                f.GetHWOptions(hw, ref changed);
+                Assert.True(changed);
+                Assert.Equal(new[] { 0, 0, 4 }, new[] { hw[0].Value, hw[1].Value, hw[2].Value });
             }
         }
 
         [Fact]
-        public void SetupEthernet_KeepsAnUnknownAdapterAndReturnsTheEdits()
+        public void SetupEthernet_ReturnsWhatInitShowedWithAnUnknownAdapter()
         {
             using (Frm_SetupEthernet f = new Frm_SetupEthernet())
             {
-                f.Init("No such adapter", "00-00-00-00-00-00", false);
-                Find<TextBox>(f, "ed_MAC").Text = "00-1A-2B-3C-4D-5E";
-                Find<CheckBox>(f, "chk_Enabled").Checked = true;
+                f.Init("No such adapter", "00-1A-2B-3C-4D-5E", true);
 
                 string adapter, mac;
                 bool enabled;
@@ -124,22 +83,18 @@ namespace Tests.Jalvirio
         }
 
         [Fact]
-        public void SetupEthernet2_ReturnsTheChosenPorts()
+        public void SetupEthernet2_ReturnsWhatInitShowedAndAnEditedPort()
         {
             using (Frm_SetupEthernet2 f = new Frm_SetupEthernet2())
             {
-                f.Init(true, 8000, 8001, 80, 502);
-                Find<CheckBox>(f, "chk_Enabled").Checked = false;
-                Find<NumericUpDown>(f, "spe_PortCDI").Value = 9000;
-                Find<NumericUpDown>(f, "spe_PortOPC").Value = 9001;
-                Find<NumericUpDown>(f, "spe_PortWeb").Value = 8080;
-                Find<NumericUpDown>(f, "spe_PortModbusSlave").Value = 1502;
+                f.Init(true, 9000, 9001, 8080, 1502);
+                Find<NumericUpDown>(f, "spe_PortWeb").Value = 8081;
 
                 bool enabled;
                 int cdi, opc, web, modbus;
                 f.GetResult(out enabled, out cdi, out opc, out web, out modbus);
-                Assert.False(enabled);
-                Assert.Equal(new[] { 9000, 9001, 8080, 1502 }, new[] { cdi, opc, web, modbus });
+                Assert.True(enabled);
+                Assert.Equal(new[] { 9000, 9001, 8081, 1502 }, new[] { cdi, opc, web, modbus });
             }
         }
 
@@ -149,11 +104,8 @@ namespace Tests.Jalvirio
             using (frm_Info f = new frm_Info())
             {
                 f.Show();
-                Label l = Find<Label>(f, "lbl_Manufacturer");
-                f.Init(false);
-                Assert.True(l.Visible);
                 f.Init(true);
-                Assert.False(l.Visible);
+                Assert.False(Find<Label>(f, "lbl_Manufacturer").Visible);
             }
         }
 

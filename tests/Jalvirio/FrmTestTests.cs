@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Jalvirio.Simu.Common;
 using Xunit;
@@ -70,16 +72,29 @@ namespace Tests.Jalvirio
 		}
 
 		[Fact]
-		public void SetErrorLightsTheRedLedUntilReset()
+		public void TimingsListWholeTenthsOfMicrosecondsWithPeriodsAtLeastTheDurations()
 		{
-			uint[] red = new uint[1];
-			((ComboBox)Find("cb_Errors")).SelectedIndex = 1;
-			Click("btn_ErrorSet_Click");
-			DLLFkts.GetLEDs(red, new uint[1]);
-			Assert.Equal(1u, red[0]);
-			Click("btn_ErrorReset_Click");
-			DLLFkts.GetLEDs(red, new uint[1]);
-			Assert.Equal(0u, red[0]);
+			byte[] dots = new byte[640 * 480];
+			for (int i = 0; i < 3; i++)
+			{
+				DLLFkts.GetDisplay(dots, (uint)dots.Length);
+				Thread.Sleep(2);
+			}
+			Click("btn_ReadTimings_Click");
+			ListView list = (ListView)Find("lvw_Timings");
+			Assert.Equal(3, list.Items.Count);
+			ListViewItem display = list.Items[0];
+			Assert.Equal("Display", display.Text);
+			// Counter, then period and duration, each avg, min and max.
+			long[] f = new long[7];
+			for (int i = 0; i < 7; i++)
+				f[i] = long.Parse(display.SubItems[i + 1].Text, NumberStyles.None);
+			Assert.True(f[0] >= 3);
+			Assert.InRange(f[1], f[2], f[3]);
+			Assert.InRange(f[4], f[5], f[6]);
+			Assert.True(f[2] >= f[5] && f[3] >= f[6]);
+			// 2 ms lie between two of the calls above.
+			Assert.True(f[3] >= 20000);
 		}
 	}
 }

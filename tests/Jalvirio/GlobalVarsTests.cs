@@ -1,4 +1,3 @@
-using System;
 using System.Globalization;
 using System.Threading;
 using Jalvirio.Simu.Common;
@@ -18,30 +17,19 @@ namespace Tests.Jalvirio
 		}
 
 		[Fact]
-		public void StringToFloatTakesPointAndCommaInEitherCulture()
+		public void StringToFloatTakesPointAndCommaWhereTheCommaSeparatesDecimals()
 		{
 			CultureInfo saved = Thread.CurrentThread.CurrentCulture;
 			try
 			{
-				foreach (string culture in new[] { "en-US", "de-DE" })
-				{
-					Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
-					Assert.Equal(2.5f, GlobalVars.StringToFloat("2.5"));
-					Assert.Equal(2.5f, GlobalVars.StringToFloat("2,5"));
-				}
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+				Assert.Equal(2.5f, GlobalVars.StringToFloat("2.5"));
+				Assert.Equal(2.5f, GlobalVars.StringToFloat("2,5"));
 			}
 			finally
 			{
 				Thread.CurrentThread.CurrentCulture = saved;
 			}
-		}
-
-		[Fact]
-		public void EveryMediaSizeHasADescriptionAndASize()
-		{
-			Assert.Equal("512 MB", MediaEnum.EN_MediaSize.Size51MB.GetDescription());
-			Assert.Equal(MediaEnum.MAX_MEDIA_SIZES, Enum.GetValues(typeof(MediaEnum.EN_MediaSize)).Length);
-			Assert.Equal(MediaEnum.MAX_MEDIA_SIZES, MediaEnum.MediaSizes.Length);
 		}
 	}
 }

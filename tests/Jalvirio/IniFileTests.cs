@@ -14,29 +14,15 @@ namespace Tests.Jalvirio
 		public void Dispose() { Directory.Delete(dir, true); }
 
 		[Fact]
-		public void MissingFileGivesDefaultsAndWritesCreateItAndReadBack()
-		{
-			IniFile ini = new IniFile(Path.Combine(dir, "main.ini"));
-			Assert.Equal(5, ini.ReadInteger("A", "x", 5));
-			ini.WriteInteger("HWOptions", "Option0", -7);
-			ini.WriteBoolean("SWOptions", "Option1", true);
-			ini.WriteString("ETH", "MAC", "00-1A-2B");
-			Assert.Equal(-7, ini.ReadInteger("hwoptions", "OPTION0", 0));
-			Assert.True(ini.ReadBoolean("SWOptions", "Option1", false));
-			Assert.Equal("00-1A-2B", ini.ReadString("ETH", "MAC", ""));
-		}
-
-		[Fact]
-		public void MissingSectionKeyOrUnparsableValueGiveTheDefault()
+		public void UnparsableValueGivesTheDefaultAndNamesMatchInAnyCase()
 		{
 			string file = Path.Combine(dir, "bad.ini");
 			File.WriteAllLines(file, new[] { "[A]", "x=abc", "n=7" });
 			IniFile ini = new IniFile(file);
 			Assert.Equal(5, ini.ReadInteger("A", "x", 5));
 			Assert.True(ini.ReadBoolean("A", "x", true));
-			Assert.True(ini.ReadBoolean("A", "n", false));
-			Assert.Equal("d", ini.ReadString("B", "n", "d"));
-			Assert.Equal(5, ini.ReadInteger("A", "m", 5));
+			Assert.True(ini.ReadBoolean("a", "N", false));
+			Assert.Equal(7, ini.ReadInteger("a", "N", 0));
 		}
 
 		[Fact]

@@ -1,29 +1,9 @@
-using EHTrackBar;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 
 namespace PictureBoxLED16x16
 {
-	/// <summary>
-	/// Méthode déléguée pour l'événement OnChanged.
-	/// </summary>
-	public delegate void ChangedLEDEventHandler(Object sender, LEDEventArgs e);
-
-	/// <summary>
-	/// Carries the LED's new state: true when it was switched on.
-	/// </summary>
-	public class LEDEventArgs : EventArgs
-	{
-		public bool State;
-
-		public LEDEventArgs(bool state)
-		{
-			State = state;
-		}
-	}
-
 	/// <summary>
 	/// What the main window does with an LED: on, off, and blinking while on.
 	/// </summary>
@@ -38,8 +18,7 @@ namespace PictureBoxLED16x16
 	/// <summary>
 	/// 16x16 LED showing one frame of LEDImages, a horizontal strip of 16x16 frames: ImageOn while
 	/// on, ImageOff while off. While on and blinking a timer switches between both frames every
-	/// BlinkInterval ms. OnChanged is raised only when LedOn/LedOff change the state, not on blink
-	/// toggles.
+	/// 500 ms.
 	/// </summary>
 	public class PictureBoxLED16x16 : PictureBox, IBitmapLED
 	{
@@ -51,8 +30,6 @@ namespace PictureBoxLED16x16
 		// Frame shown now: the on frame while true. Differs from bOn only during blinking.
 		private bool bLit;
 		private Timer tmr_Blink;
-
-		public event ChangedLEDEventHandler OnChanged;
 
 		public PictureBoxLED16x16()
 		{
@@ -80,22 +57,6 @@ namespace PictureBoxLED16x16
 			set { iImageOn = value; ShowFrame(); }
 		}
 
-		public int BlinkInterval
-		{
-			get { return tmr_Blink.Interval; }
-			set { tmr_Blink.Interval = value; }
-		}
-
-		public bool IsOn
-		{
-			get { return bOn; }
-		}
-
-		public bool IsBlinking
-		{
-			get { return bBlinking; }
-		}
-
 		public void LedOn()
 		{
 			SetState(true);
@@ -120,11 +81,8 @@ namespace PictureBoxLED16x16
 
 		private void SetState(bool on)
 		{
-			bool changed = (on != bOn);
 			bOn = on;
 			UpdateBlink();
-			if (changed && (OnChanged != null))
-				OnChanged(this, new LEDEventArgs(on));
 		}
 
 		/// <summary>
