@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using Jalvirio.Simu.Common;
 using Jalvirio.Simu.EcographT;
@@ -189,10 +191,10 @@ namespace Tests.EcographT
             test.Controls.Find("ed_ChangeBatteryVoltage", true)[0].Text = "2.0";
             Call(test, typeof(frm_Test), "btn_ChangeBatteryVoltage_Click", test, EventArgs.Empty);
             Tick();
-            var seen = new System.Collections.Generic.HashSet<int>();
+            var seen = new HashSet<int>();
             for (int i = 0; i < 60; i++)
             {
-                System.Threading.Thread.Sleep(20);
+                Thread.Sleep(20);
                 Application.DoEvents();
                 seen.Add(Shown(red));
             }
