@@ -175,7 +175,9 @@ namespace Tests.EcographT
         public void LEDs_ShowTheSDCardAnErrorAndBlinkOnLowBattery()
         {
             Start(true);
-            PictureBox red = Field<PictureBox>(m_main, typeof(frm_Main), "pic_LEDRed");
+            var red = Field<PictureBoxLED16x16.PictureBoxLED16x16>(m_main, typeof(frm_Main), "pic_LEDRed");
+            var states = new List<bool>();
+            red.OnChanged += (sender, e) => states.Add(e.State);
             Tick();
             Assert.Equal(Frame(3), Shown(Field<PictureBox>(m_main, typeof(frm_Main), "pic_LEDSDCard")));
             Assert.Equal(Frame(0), Shown(red));
@@ -188,6 +190,7 @@ namespace Tests.EcographT
             Assert.Equal(Frame(2), Shown(red));
 
             Call(test, typeof(frm_Test), "btn_ErrorReset_Click", test, EventArgs.Empty);
+            Tick();
             test.Controls.Find("ed_ChangeBatteryVoltage", true)[0].Text = "2.0";
             Call(test, typeof(frm_Test), "btn_ChangeBatteryVoltage_Click", test, EventArgs.Empty);
             Tick();
@@ -199,6 +202,7 @@ namespace Tests.EcographT
                 seen.Add(Shown(red));
             }
             Assert.True(seen.SetEquals(new[] { Frame(0), Frame(2) }));
+            Assert.Equal(new[] { true, false, true }, states);
         }
 
         [Fact]

@@ -1,9 +1,29 @@
+using EHTrackBar;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 
 namespace PictureBoxLED16x16
 {
+	/// <summary>
+	/// Méthode déléguée pour l'événement OnChanged.
+	/// </summary>
+	public delegate void ChangedLEDEventHandler(Object sender, LEDEventArgs e);
+
+	/// <summary>
+	/// Carries the LED's new state: true when it was switched on.
+	/// </summary>
+	public class LEDEventArgs : EventArgs
+	{
+		public bool State;
+
+		public LEDEventArgs(bool state)
+		{
+			State = state;
+		}
+	}
+
 	/// <summary>
 	/// What the main window does with an LED: on, off, and blinking while on.
 	/// </summary>
@@ -18,7 +38,8 @@ namespace PictureBoxLED16x16
 	/// <summary>
 	/// 16x16 LED showing one frame of LEDImages, a horizontal strip of 16x16 frames: ImageOn while
 	/// on, ImageOff while off. While on and blinking a timer switches between both frames every
-	/// 500 ms.
+	/// 500 ms. OnChanged is raised only when LedOn/LedOff change the state, with the new state; not
+	/// on blink toggles, nor on LedOn while already on.
 	/// </summary>
 	public class PictureBoxLED16x16 : PictureBox, IBitmapLED
 	{
@@ -30,6 +51,8 @@ namespace PictureBoxLED16x16
 		// Frame shown now: the on frame while true. Differs from bOn only during blinking.
 		private bool bLit;
 		private Timer tmr_Blink;
+
+		public event ChangedLEDEventHandler OnChanged;
 
 		public PictureBoxLED16x16()
 		{
@@ -81,8 +104,11 @@ namespace PictureBoxLED16x16
 
 		private void SetState(bool on)
 		{
+			bool changed = (on != bOn);
 			bOn = on;
 			UpdateBlink();
+			if (changed && (OnChanged != null))
+				OnChanged(this, new LEDEventArgs(on));
 		}
 
 		/// <summary>
