@@ -206,6 +206,24 @@ namespace Tests.EHTrackBar
             bar.Move(200, y);
             Assert.Equal(50.25f, bar.Value);
             Assert.Equal(4, scrolls);
+
+            // Vertical bars count up from the bottom. Grabbed 5 pixels below the tracker's top,
+            // a mouse at 105 puts the top at 100 and the bottom 90 of 180 pixels up: 50.
+            bar = Bar(Config("V", Orientation.Vertical));
+            bar.Render().Dispose();
+            bar.Value = 0;
+            bar.Render().Dispose();
+            tracker = bar.Tracker;
+            float x = tracker.Left + tracker.Width / 2;
+            bar.Down(x, tracker.Top + 5);
+            bar.Move(x, 105);
+            Assert.Equal(50, bar.Value);
+            bar.Render().Dispose();
+            Assert.Equal(100, bar.Tracker.Top);
+            bar.Move(x, 400);
+            Assert.Equal(0, bar.Value);
+            bar.Move(x, -50);
+            Assert.Equal(100, bar.Value);
         }
 
         [Fact]
@@ -296,6 +314,14 @@ namespace Tests.EHTrackBar
                 Assert.InRange(blue.Top + blue.Height / 2f, centre.Y - 3, centre.Y + 3);
                 Assert.InRange(blue.Width, 10, 22);
                 Assert.InRange(blue.Height, 10, 22);
+
+                // AutoSize fits the bands the paint lays out, the label band below included
+                // though labels show only above.
+                config.AutoSize = true;
+                bar.Size = new Size(bar.Width + 1, bar.Height + 1);
+                float band = orientation == Orientation.Horizontal ? label.Height : label.Width;
+                float fit = 10 + band + config.TickHeight + 1 + 20 + band + 10;
+                Assert.InRange(orientation == Orientation.Horizontal ? bar.Height : bar.Width, fit - 2, fit + 1);
             }
         }
 

@@ -122,18 +122,22 @@ namespace Components
                                 // axis, because the vertical tracker rectangle swaps width and
                                 // height. The bottom of the control maps to Minimum and the top to
                                 // Maximum.
-                                if ((P.Y + (ActiveConfig.TrackerSize.Width / 2)) >= Height - ActiveConfig.IndentHeight)
+                                if ((P.Y - m_mouseStartPos + ActiveConfig.TrackerSize.Width) >= Height - ActiveConfig.IndentHeight)
                                 {
                                     startvalue = 0;
                                 }
-                                else if ((P.Y + (ActiveConfig.TrackerSize.Width / 2)) <= ActiveConfig.IndentHeight)
+                                else if ((P.Y - m_mouseStartPos) <= ActiveConfig.IndentHeight)
                                 {
                                     startvalue = ActiveConfig.Maximum - ActiveConfig.Minimum;
                                 }
                                 else
                                 {
 
-                                    startvalue = ((((Height - P.Y + (ActiveConfig.TrackerSize.Width / 2)) - m_mouseStartPos) - ActiveConfig.IndentHeight) * (ActiveConfig.Maximum - ActiveConfig.Minimum) / ((Height - 2 * ActiveConfig.IndentHeight))) + 0.5f;
+                                    // The tracker's top edge is P.Y minus the grab offset. Its
+                                    // bottom edge, measured up from the bottom indent, is the
+                                    // position in the travel: the height minus both indents minus
+                                    // the tracker length.
+                                    startvalue = ((((Height - P.Y - ActiveConfig.TrackerSize.Width) + m_mouseStartPos) - ActiveConfig.IndentHeight) * (ActiveConfig.Maximum - ActiveConfig.Minimum) / ((Height - 2 * ActiveConfig.IndentHeight) - ActiveConfig.TrackerSize.Width)) + 0.5f;
                                 }
                                 break;
                         }
@@ -174,7 +178,6 @@ namespace Components
                         if (endvalue != m_value)
                         {
                             OnScroll();
-                            OnValueChanged(m_value);
                         }
                     }
                 }
@@ -190,6 +193,10 @@ namespace Components
 
         private void EHTrackBar_MouseDown(System.Object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
             lock (this)
             {
                 float startvalue = 0;
@@ -539,10 +546,8 @@ namespace Components
                 {
                     lastMeasureDim = ActiveConfig.IndentHeight;
                     Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
-                    if (ActiveConfig.TextTickStyle == TickStyle.TopLeft || ActiveConfig.TextTickStyle == TickStyle.Both)
-                    {
-                        lastMeasureDim += Height;
-                    }
+                    // The label band is always reserved, as in OnPaint.
+                    lastMeasureDim += Height;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -553,10 +558,8 @@ namespace Components
                         lastMeasureDim += 1;
                         lastMeasureDim += ActiveConfig.TickHeight;
                     }
-                    if (ActiveConfig.TextTickStyle == TickStyle.BottomRight || ActiveConfig.TextTickStyle == TickStyle.Both)
-                    {
-                        lastMeasureDim += Height;
-                    }
+                    // The label band is always reserved, as in OnPaint.
+                    lastMeasureDim += Height;
                     lastMeasureDim += ActiveConfig.IndentHeight;
                     fitSize = new Size(ClientRectangle.Width, (int)lastMeasureDim);
                 }
@@ -565,10 +568,8 @@ namespace Components
                 {
                     lastMeasureDim = ActiveConfig.IndentWidth;
                     Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
-                    if (ActiveConfig.TextTickStyle == TickStyle.TopLeft || ActiveConfig.TextTickStyle == TickStyle.Both)
-                    {
-                        lastMeasureDim += Height;
-                    }
+                    // The label band is always reserved, as in OnPaint.
+                    lastMeasureDim += Height;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -579,10 +580,8 @@ namespace Components
                         lastMeasureDim += 1;
                         lastMeasureDim += ActiveConfig.TickHeight;
                     }
-                    if (ActiveConfig.TextTickStyle == TickStyle.BottomRight || ActiveConfig.TextTickStyle == TickStyle.Both)
-                    {
-                        lastMeasureDim += Height;
-                    }
+                    // The label band is always reserved, as in OnPaint.
+                    lastMeasureDim += Height;
                     lastMeasureDim += ActiveConfig.IndentWidth;
                     fitSize = new Size((int)lastMeasureDim, ClientRectangle.Height);
                 }
@@ -617,10 +616,8 @@ namespace Components
                 {
                     lastMeasureDim = ActiveConfig.IndentHeight;
                     Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
-                    if (ActiveConfig.TextTickStyle == TickStyle.TopLeft || ActiveConfig.TextTickStyle == TickStyle.Both)
-                    {
-                        lastMeasureDim += Height;
-                    }
+                    // The label band is always reserved, as in OnPaint.
+                    lastMeasureDim += Height;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -647,10 +644,8 @@ namespace Components
                 {
                     lastMeasureDim = ActiveConfig.IndentWidth;
                     Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
-                    if (ActiveConfig.TextTickStyle == TickStyle.TopLeft || ActiveConfig.TextTickStyle == TickStyle.Both)
-                    {
-                        lastMeasureDim += Height;
-                    }
+                    // The label band is always reserved, as in OnPaint.
+                    lastMeasureDim += Height;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -680,6 +675,7 @@ namespace Components
 
         protected override void OnCreateControl()
         {
+            base.OnCreateControl();
         }
         #region Focus
 
@@ -1178,7 +1174,7 @@ namespace Components
                     // TextFrequency-th tick is labelled, counted from Minimum.
                     if (showZeroText || ((ActiveConfig.TextFrequency == 0) || (i % ActiveConfig.TextFrequency == 0)))
                     {
-                        if (i == 0)
+                        if (i == 0 && !showZeroText)
                         {
                             textBrushHelper = new SolidBrush(ActiveConfig.MinValueTextColor);
                         }
@@ -1198,6 +1194,10 @@ namespace Components
                         {
                             // draw the text on the bottom of the ruler
                             g.DrawString(tickStr, font, textBrushHelper, drawRect.Left + tickStepWidth * i, drawRect.Top + drawRect.Height / 2 + ActiveConfig.TextTickSpace, sf);
+                        }
+                        if (textBrushHelper != textBrush)
+                        {
+                            textBrushHelper.Dispose();
                         }
                     }
                 }
@@ -1224,6 +1224,10 @@ namespace Components
                         // draw the text on the bottom of the ruler
                         g.DrawString(tickStr, font, textBrushHelper, drawRect.Right, drawRect.Top + drawRect.Height / 2 + ActiveConfig.TextTickSpace, sf);
                     }
+                    if (textBrushHelper != textBrush)
+                    {
+                        textBrushHelper.Dispose();
+                    }
                 }
             }
             // Vertikal.
@@ -1240,7 +1244,7 @@ namespace Components
                     bool showZeroText = (itickText == 0) && ActiveConfig.ShowNullValue;
                     if (showZeroText || (ActiveConfig.TextFrequency == 0) || (i % ActiveConfig.TextFrequency == 0))
                     {
-                        if (i == 0)
+                        if (i == 0 && !showZeroText)
                         {
                             textBrushHelper = new SolidBrush(ActiveConfig.MinValueTextColor);
                         }
@@ -1258,6 +1262,10 @@ namespace Components
                         {
                             // draw the text on the bottom of the ruler
                             g.DrawString(tickStr, font, textBrushHelper, drawRect.Left + drawRect.Width / 2 + ActiveConfig.TextTickSpace, drawRect.Bottom - (tickStepHeight * i), sf);
+                        }
+                        if (textBrushHelper != textBrush)
+                        {
+                            textBrushHelper.Dispose();
                         }
                     }
                 }
@@ -1282,8 +1290,14 @@ namespace Components
                         // draw the text on the bottom of the ruler
                         g.DrawString(tickStr, font, textBrushHelper, drawRect.Left + drawRect.Width / 2 + ActiveConfig.TextTickSpace, drawRect.Top, sf);
                     }
+                    if (textBrushHelper != textBrush)
+                    {
+                        textBrushHelper.Dispose();
+                    }
                 }
             }
+            textBrush.Dispose();
+            sf.Dispose();
         }
 
         /// <summary>
@@ -1338,6 +1352,8 @@ namespace Components
             }
             // The text is centred on (left, top) by the StringFormat.
             g.DrawString(tickStr, font, textBrush, left, top, sf);
+            textBrush.Dispose();
+            sf.Dispose();
         }
 
         /// <summary>
@@ -1355,6 +1371,7 @@ namespace Components
             }
 
             Pen aPen = new Pen(ActiveConfig.TickColor, ActiveConfig.TickThickHeight);
+            Pen minPen = new Pen(ActiveConfig.MinValueTextColor, ActiveConfig.TickThickHeight);
 
             float tickStepWidth = 0;
 
@@ -1377,7 +1394,7 @@ namespace Components
                     {
                         // Thick marks start 1 pixel into the band and run 2 pixels past its far
                         // edge, so they stand out from the thin marks.
-                        g.DrawLine(new Pen(ActiveConfig.MinValueTextColor, ActiveConfig.TickThickHeight), (float)Math.Round(drawRect.Left + tickStepWidth * i), drawRect.Top + 1, (float)Math.Round(drawRect.Left + tickStepWidth * i), drawRect.Bottom + 2);
+                        g.DrawLine(minPen, (float)Math.Round(drawRect.Left + tickStepWidth * i), drawRect.Top + 1, (float)Math.Round(drawRect.Left + tickStepWidth * i), drawRect.Bottom + 2);
                     }
                     else if (i % ActiveConfig.TickThickFrequency == 0)
                     {
@@ -1390,7 +1407,7 @@ namespace Components
                 // ShowLastText forces it.
                 if ((TicksCount + 1) % ActiveConfig.TickThickFrequency == 0 || ActiveConfig.ShowLastText)
                 {
-                    g.DrawLine(new Pen(ActiveConfig.MinValueTextColor, ActiveConfig.TickThickHeight), drawRect.Right, drawRect.Top + 1, drawRect.Right, drawRect.Bottom + 2);
+                    g.DrawLine(minPen, drawRect.Right, drawRect.Top + 1, drawRect.Right, drawRect.Bottom + 2);
                 }
             }
             else
@@ -1401,7 +1418,7 @@ namespace Components
                     double tickV = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
                     if (i == 0 || tickV == 0)
                     {
-                        g.DrawLine(new Pen(ActiveConfig.MinValueTextColor, ActiveConfig.TickThickHeight), drawRect.Left, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)), drawRect.Right + 2, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)));
+                        g.DrawLine(minPen, drawRect.Left, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)), drawRect.Right + 2, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)));
                     }
                     else if (i % ActiveConfig.TickThickFrequency == 0)
                     {
@@ -1410,9 +1427,11 @@ namespace Components
                 }
                 if ((TicksCount + 1) % ActiveConfig.TickThickFrequency == 0 || ActiveConfig.ShowLastText)
                 {
-                    g.DrawLine(new Pen(ActiveConfig.MinValueTextColor, ActiveConfig.TickThickHeight), drawRect.Left, drawRect.Top, drawRect.Right + 2, drawRect.Top);
+                    g.DrawLine(minPen, drawRect.Left, drawRect.Top, drawRect.Right + 2, drawRect.Top);
                 }
             }
+            aPen.Dispose();
+            minPen.Dispose();
         }
 
         /// <summary>
@@ -1459,6 +1478,7 @@ namespace Components
                 }
                 g.DrawLine(aPen, drawRect.Left + 3, drawRect.Top, drawRect.Right, drawRect.Top);
             }
+            aPen.Dispose();
         }
 
         /// <summary>

@@ -258,7 +258,7 @@ namespace EHTrackBar
                  new CategoryAttribute("Behavior"),
                  new DisplayNameAttribute("Tickveränderung groß"), 
                  new DescriptionAttribute("Großer Abstand Schritte "),
-                 new DefaultValueAttribute(2),
+                 new DefaultValueAttribute(2.0f),
                  new BrowsableAttribute(true),
                  new ReadOnlyAttribute(true)
             };
@@ -268,7 +268,7 @@ namespace EHTrackBar
                  new CategoryAttribute("Behavior"),
                  new DisplayNameAttribute("Tickveränderung klein"), 
                  new DescriptionAttribute("Kleiner Abstand Schritte "),
-                 new DefaultValueAttribute(1),
+                 new DefaultValueAttribute(1.0f),
                  new BrowsableAttribute(true),
                  new ReadOnlyAttribute(false)
             };
@@ -465,7 +465,7 @@ namespace EHTrackBar
                  new CategoryAttribute("Behavior"),
                  new DisplayNameAttribute("Textfrequenz"), 
                  new DescriptionAttribute("Textfrequenz"),
-                 new DefaultValueAttribute(10.0f),
+                 new DefaultValueAttribute(10),
                  new BrowsableAttribute(true),
                  new ReadOnlyAttribute(false)
             };
@@ -495,12 +495,12 @@ namespace EHTrackBar
         #endregion
 
         /// <summary>
-        /// Every source type is accepted. The conversion itself is left to the base TypeConverter
-        /// methods, which this class does not override.
+        /// The conversion itself is left to the base TypeConverter methods, which this class does
+        /// not override, so only what the base converts from is accepted.
         /// </summary>
         public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
         {
-            return true;
+            return base.CanConvertFrom(context, sourceType);
         }
 
         /// <summary>
@@ -555,8 +555,6 @@ namespace EHTrackBar
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TextTickSpace", typeof(float), m_textTickSpaceAttrib));
 
-            // The property type here is float while the default above is the int 2. The declared
-            // type decides which editor the grid uses.
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "LargeChange", typeof(float), m_largeChangeAttrib));
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "SmallChange", typeof(float), m_smallChangeAttrib));
