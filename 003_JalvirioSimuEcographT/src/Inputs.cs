@@ -29,7 +29,7 @@ namespace Jalvirio.Simu.EcographT
 
         public Inputs()
             : base(
-                      4, // MaxSlots
+                      3, // MaxSlots
                       4, // MaxAnalogPerCard
                       12,  // MaxAnalogIn
                       6,   // MaxAnalogOut

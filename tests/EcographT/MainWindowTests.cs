@@ -157,6 +157,10 @@ namespace Tests.EcographT
             Tick();
             Assert.True(tb[4].Visible);
             Assert.False(name(4).Visible);
+
+            // The device has three slots; a fourth leaves the channels as they are.
+            input.InitSlotx(3, InputsBase.EN_HWOptionsSlotx.ANALOG_IN);
+            Assert.True(panels[11].Visible);
         }
 
         /// <summary>The colour in the middle of frame n of the program's LED strip.</summary>
