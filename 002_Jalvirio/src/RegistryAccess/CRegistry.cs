@@ -12,7 +12,7 @@ namespace RegistryAccess
         protected string sKey;
         /// <summary>
         /// The open key under HKEY_CURRENT_USER that every read and write works on; null until Open
-        /// succeeds.
+        /// succeeds and again after Close.
         /// </summary>
         protected Microsoft.Win32.RegistryKey pKey;
         #endregion
@@ -59,6 +59,7 @@ namespace RegistryAccess
         public void Close() //<! closes the Registry Key
         {
             if (pKey != null) pKey.Close();
+            pKey = null;
         }
         #endregion
 

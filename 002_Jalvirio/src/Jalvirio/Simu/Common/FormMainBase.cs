@@ -307,7 +307,7 @@ namespace Jalvirio.Simu.Common
 			char[] List = new char[512];
 
 
-			uint[] li = new uint[8];
+			uint[] li = new uint[10];
 			uint[] li_count = new uint[1];
 
 			#region HW-Options...
@@ -860,6 +860,7 @@ namespace Jalvirio.Simu.Common
 
 				this.Cursor = System.Windows.Forms.Cursors.Default;
 			}
+			f.Dispose();
 
 		}
 		

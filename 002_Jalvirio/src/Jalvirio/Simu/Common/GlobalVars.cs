@@ -133,7 +133,13 @@ namespace Jalvirio.Simu.Common
 
                     //Verzeichnis existiert nicht, so erzeugen
                 if (!Directory.Exists(sDirectory))
-                    Directory.CreateDirectory(sDirectory);
+                    try
+                    {
+                        Directory.CreateDirectory(sDirectory);
+                    }
+                    catch (Exception)
+                    {
+                    }
 
                     //Verzeichnis konnte nicht angelegt werden -> eigene Dateien nehmen (Userdokumente für Win 7)
                 if (!Directory.Exists(sDirectory))

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Diagnostics;
 
@@ -6,6 +7,9 @@ namespace Jalvirio.Simu.Common
 {
   public partial class frm_Test : Form
     {
+    // The error id of each entry in cb_Errors; errors without a text are left out.
+    private List<uint> ErrorIndex = new List<uint>();
+
     public frm_Test()
       {
       InitializeComponent();
@@ -71,7 +75,7 @@ namespace Jalvirio.Simu.Common
       if ((this.Left < l) || (this.Left >= l + w))
   	    this.Left = 50;
       // Top is checked only against the primary screen's working area.
-      if ((this.Top < Screen.PrimaryScreen.WorkingArea.Top) || (this.Top >= Screen.PrimaryScreen.WorkingArea.Height))
+      if ((this.Top < Screen.PrimaryScreen.WorkingArea.Top) || (this.Top >= Screen.PrimaryScreen.WorkingArea.Bottom))
         this.Top = 50;
       }
 
@@ -121,13 +125,17 @@ namespace Jalvirio.Simu.Common
 
       // get error names
       cb_Errors.Items.Clear();
+      ErrorIndex.Clear();
       num = DLLFkts.Error_Count();
       for (uint t = 0; t < num; t++)
         {
         DLLFkts.Error_GetText(t, mem, 50);
         string tname = GlobalVars.PCharToString(mem);
         if (!string.IsNullOrEmpty(tname))
+          {
           cb_Errors.Items.Add(tname);
+          ErrorIndex.Add(t);
+          }
         }
       if (cb_Errors.Items.Count > 0)
         {
@@ -198,13 +206,13 @@ namespace Jalvirio.Simu.Common
       {
       if (cb_Errors.SelectedIndex == -1) return;
       // Instance ranges 0 to 255, limited by the spin box.
-      DLLFkts.Error_Set((uint)cb_Errors.SelectedIndex, (UInt32)spe_Instance.Value, true);
+      DLLFkts.Error_Set(ErrorIndex[cb_Errors.SelectedIndex], (UInt32)spe_Instance.Value, true);
       }
 
     private void btn_ErrorReset_Click(object sender, EventArgs e)
       {
       if (cb_Errors.SelectedIndex == -1) return;
-      DLLFkts.Error_Set((uint)cb_Errors.SelectedIndex, (UInt32)spe_Instance.Value, false);
+      DLLFkts.Error_Set(ErrorIndex[cb_Errors.SelectedIndex], (UInt32)spe_Instance.Value, false);
       }
 
     private void btn_Debug_Click(object sender, EventArgs e)
