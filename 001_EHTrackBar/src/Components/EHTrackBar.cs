@@ -1180,8 +1180,8 @@ namespace Components
                         }
                         if (showZeroText)
                         {
-                            // The zero colour is applied after the minimum colour, so it wins when
-                            // Minimum itself is 0.
+                            // The zero colour takes the place of the minimum colour when Minimum
+                            // itself is 0.
                             textBrushHelper = new SolidBrush(ActiveConfig.NullValueTextColor);
                         }
                         tickStr = itickText.ToString(ActiveConfig.TextFormat);
