@@ -212,7 +212,7 @@ namespace Jalvirio.Simu.Common
 			this.bOptionChanged = false;
 			
 			uint i;
-			for (i = 0; i < 8; i++)
+			for (i = 0; i < ConstantsBase.MAX_HW_OPTIONS; i++)
 			{
 				DLLFkts.SetHWOptions(i, (uint)Vars.st_HWOptions[i].Value, bOptionChanged);		
 			} 
@@ -313,9 +313,9 @@ namespace Jalvirio.Simu.Common
 			#region HW-Options...
 			//---------------------
 			
-			Vars.st_HWOptions = new GlobalVars.ST_HW_Option[8];
+			Vars.st_HWOptions = new GlobalVars.ST_HW_Option[ConstantsBase.MAX_HW_OPTIONS];
 				
-			for (uint i = 0; i < 8; i++)
+			for (uint i = 0; i < ConstantsBase.MAX_HW_OPTIONS; i++)
 			{
 				if (DLLFkts.GetHWOption(i, caption, (uint)caption.Length, List, (uint)List.Length, li, (uint)li.Length, li_count) == 0)
 				{
@@ -334,7 +334,7 @@ namespace Jalvirio.Simu.Common
 				Vars.st_HWOptions[i].Items = s.Split(RN, StringSplitOptions.RemoveEmptyEntries);
 				
 				int size = Vars.st_HWOptions[i].Items.Length;
-				if (size > 10) size = 10;
+				if (size > li.Length) size = li.Length;
 				Vars.st_HWOptions[i].Index = new int[size];
 
 				
@@ -377,10 +377,10 @@ namespace Jalvirio.Simu.Common
 			#endregion
 			
 			#region SW-Options...
-			Vars.st_SWOptions = new GlobalVars.ST_SW_Option[16];
+			Vars.st_SWOptions = new GlobalVars.ST_SW_Option[ConstantsBase.MAX_SW_OPTIONS];
 				
 			Vars.u32_SW_Option = (ConstantsBase.EN_SW_Options)0;
-			for (uint i = 0; i < 16; i++)
+			for (uint i = 0; i < ConstantsBase.MAX_SW_OPTIONS; i++)
 			{
 				Vars.st_SWOptions[i].Enabled = (DLLFkts.GetSWOption(i, caption, (uint)caption.Length, enabled, default_bool) != 0);
 				// An SW option counts as enabled only when the library reports it and its
@@ -412,9 +412,9 @@ namespace Jalvirio.Simu.Common
 			#endregion
 			
 			#region LaunchMenu...
-			Vars.st_Apps = new GlobalVars.ST_SW_Applications[16];
+			Vars.st_Apps = new GlobalVars.ST_SW_Applications[ConstantsBase.MAX_APPLICATIONS];
 				
-			for (uint i = 0; i < 16; i++)
+			for (uint i = 0; i < ConstantsBase.MAX_APPLICATIONS; i++)
 			{
 				Vars.st_Apps[i].Enabled = (DLLFkts.GetSWApplication(i, caption, (uint)caption.Length, enabled) != 0);
 				
@@ -525,13 +525,13 @@ namespace Jalvirio.Simu.Common
 				return;
 			}
 		
-			for (uint i = 0; i < 8; i++)
+			for (uint i = 0; i < ConstantsBase.MAX_HW_OPTIONS; i++)
 			{
 				ini.WriteInteger("HWOptions","Option" + Convert.ToString(i), Vars.st_HWOptions[i].Value);
 			}
 			
 			ini.WriteInteger("SWOptions","Application", Vars.iActApp);
-			for (uint i = 0; i < 16; i++)
+			for (uint i = 0; i < ConstantsBase.MAX_SW_OPTIONS; i++)
 			{
 				ini.WriteBoolean("SWOptions","Option" + Convert.ToString(i), Vars.st_SWOptions[i].Value);
 			}
@@ -637,7 +637,7 @@ namespace Jalvirio.Simu.Common
 					// switches on options 0 and 2. Enabled is not checked here, unlike in
 					// OpenOptions. Option1 goes to HW option 5.
 					int g = (int)Option2[0];
-					for (uint i = 0; i < 16; i++)
+					for (uint i = 0; i < ConstantsBase.MAX_SW_OPTIONS; i++)
 					{
 						Vars.st_SWOptions[i].Value = ((g & 0x0001) == 1);
 						
