@@ -14,12 +14,8 @@ namespace Jalvirio.Simu.EcographT
 		public const uint DeviceID = 0;
 		public const int DISP_RES_HORZ = 640;
 		public const int DISP_RES_VERT = 480;
-		/// <summary>
-		/// Equals DISP_RES_HORZ times DISP_RES_VERT, 640 * 480 = 307200; change it together with
-		/// either dimension.
-		/// </summary>
-		public const int DISP_RES = 307200;
-		public const int DISP_SIZE = 307200;
+		public const int DISP_RES = DISP_RES_HORZ * DISP_RES_VERT;
+		public const int DISP_SIZE = DISP_RES;
 		public const int MAX_SLOTS = 4;
 		public const int MAX_ANALOG_PER_CARD = 4;
 		public const int MAX_ANALOG_IN = 12;

@@ -30,13 +30,13 @@ namespace Jalvirio.Simu.EcographT
         public Inputs()
             : base(
                       3, // MaxSlots
-                      4, // MaxAnalogPerCard
-                      12,  // MaxAnalogIn
+                      Constants.MAX_ANALOG_PER_CARD, // MaxAnalogPerCard
+                      Constants.MAX_ANALOG_IN,  // MaxAnalogIn
                       6,   // MaxAnalogOut
                       6,   // MaxALogic
                       0,   // MaxFreq
-                      6,   // MaxDLP, 
-                      6    // MaxDLN
+                      Constants.MAX_DIGITAL_IN_PS,   // MaxDLP, 
+                      Constants.MAX_RELAY_PS    // MaxDLN
             )
         {            
             // Order matters: the slot panels must exist before GenComponents adds channel panels
