@@ -77,7 +77,7 @@ namespace Jalvirio.Simu.EcographT
             int y = 27;
             int i_ch = 0;
 
-            for (int c = 0; c < (MaxAnalogIn); c++)
+            for (int c = 0; c < MaxAnalogIn; c++)
             {
                 pnl_SlotXChY[c] = new System.Windows.Forms.Panel();
                 pnl_SlotXChY[c].Location = new System.Drawing.Point(0, y);

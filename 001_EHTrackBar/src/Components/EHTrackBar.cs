@@ -149,16 +149,15 @@ namespace Components
                     {
                         if (ActiveConfig.ControlValueChange)
                         {
-                            float rest = 0;
                             // For startvalue >= 1 this equals its fractional part; for example
                             // 50.5 % 50 = 0.5. Between 0 and 1 the divisor (int)startvalue is 0
                             // and the result is NaN. NaN fails the next comparison, so a positive
                             // value below 1 becomes SmallChange, and a value of 0 stays 0.
-                            rest = startvalue % (int)startvalue;
+                            float rest = startvalue % (int)startvalue;
                             // Snapping rule. With SmallChange 1, a fraction of 0.5 is below 1, so
                             // 50.5 becomes 50. With SmallChange 0.25 the same 0.5 is not below
                             // 0.25, so the value becomes 50 + 0.25 = 50.25.
-                            if (rest < (ActiveConfig.SmallChange))
+                            if (rest < ActiveConfig.SmallChange)
                             {
                                 startvalue = (int)startvalue;
                             }
@@ -538,8 +537,6 @@ namespace Components
                 // means the thickness of a label band, measured from the Maximum text.
                 float Height;
                 Graphics g = CreateGraphics();
-                // Lineal-Bereich
-                Rectangle drawRect = Rectangle.Inflate(ClientRectangle, -ActiveConfig.IndentWidth, -ActiveConfig.IndentHeight);
                 float lastMeasureDim = 0;
                 // Horizontal
                 if (ActiveConfig.Orientation == Orientation.Horizontal)
@@ -713,7 +710,6 @@ namespace Components
         {
             lock (this)
             {
-                bool value;
                 // 0x100 and 0x104 are the Win32 WM_KEYDOWN and WM_SYSKEYDOWN messages, so holding
                 // a key repeats the step.
                 if (msg.Msg == 0x100 | msg.Msg == 0x104)
@@ -745,13 +741,11 @@ namespace Components
                             Value = ActiveConfig.Minimum;
                             break;
                         default:
-                            value = base.ProcessCmdKey(ref msg, keyData);
-                            return value;
+                            return base.ProcessCmdKey(ref msg, keyData);
                     }
                 }
                 // Messages that are not key-down also end here and are reported as handled.
-                value = true;
-                return value;
+                return true;
             }
         }
         #endregion
@@ -947,8 +941,6 @@ namespace Components
                     // and it is placed upward from the bottom because values grow upward.
                     m_trackerRect = new RectangleF(lastMeasureDim, drawRect.Bottom - currPostionY - ActiveConfig.TrackerSize.Width, ActiveConfig.TrackerSize.Height, ActiveConfig.TrackerSize.Width);
 
-                    drawRectF = m_trackerRect;
-
                     // Zeichnet Track.
                     drawRectF = new RectangleF(lastMeasureDim + ActiveConfig.TrackerSize.Height / 2 - ActiveConfig.TrackLineHeight / 2, drawRect.Top, ActiveConfig.TrackLineHeight, drawRect.Height);
                     DrawTrackLine(e.Graphics, drawRectF);
@@ -1136,9 +1128,9 @@ namespace Components
             // band's end. Example: 0..100 step 10 gives 10, reduced to 9, so labels 0..90 come
             // from the loop and 100 from the final block. For 0..95 step 10 it gives 9, so labels
             // 0..90 come from the loop and 95 is drawn separately.
-            int TicksCount = (int)((ActiveConfig.Maximum - ActiveConfig.Minimum) / (ActiveConfig.TickFrequency));
+            int TicksCount = (int)((ActiveConfig.Maximum - ActiveConfig.Minimum) / ActiveConfig.TickFrequency);
 
-            if (((ActiveConfig.Maximum - ActiveConfig.Minimum) % (ActiveConfig.TickFrequency) == 0))
+            if (((ActiveConfig.Maximum - ActiveConfig.Minimum) % ActiveConfig.TickFrequency == 0))
             {
                 TicksCount--;
             }
@@ -1161,7 +1153,7 @@ namespace Components
             {
                 // This is the pixel distance between ticks. Example: band width 180, TickFrequency
                 // 10, range 100 gives 18 pixels.
-                float tickStepWidth = (float)drawRect.Width * ActiveConfig.TickFrequency / (float)(ActiveConfig.Maximum - ActiveConfig.Minimum);
+                float tickStepWidth = drawRect.Width * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
                     textBrushHelper = textBrush;
@@ -1235,7 +1227,7 @@ namespace Components
             {
                 // For vertical layout, tick i sits tickStepHeight*i above the bottom edge, and
                 // Maximum sits at the top edge.
-                float tickStepHeight = (float)drawRect.Height * ActiveConfig.TickFrequency / (float)(ActiveConfig.Maximum - ActiveConfig.Minimum);
+                float tickStepHeight = drawRect.Height * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
                     textBrushHelper = textBrush;
@@ -1375,16 +1367,16 @@ namespace Components
 
             float tickStepWidth = 0;
 
-            int TicksCount = (int)((ActiveConfig.Maximum - ActiveConfig.Minimum) / (ActiveConfig.TickFrequency));
+            int TicksCount = (int)((ActiveConfig.Maximum - ActiveConfig.Minimum) / ActiveConfig.TickFrequency);
 
-            if (((ActiveConfig.Maximum - ActiveConfig.Minimum) % (ActiveConfig.TickFrequency) == 0))
+            if (((ActiveConfig.Maximum - ActiveConfig.Minimum) % ActiveConfig.TickFrequency == 0))
             {
                 TicksCount--;
             }
 
             if (ActiveConfig.Orientation == Orientation.Horizontal)
             {
-                tickStepWidth = (float)drawRect.Width * ActiveConfig.TickFrequency / (float)(ActiveConfig.Maximum - ActiveConfig.Minimum);
+                tickStepWidth = drawRect.Width * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
                     double tickV = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
@@ -1412,7 +1404,7 @@ namespace Components
             }
             else
             {
-                tickStepWidth = (float)drawRect.Height * ActiveConfig.TickFrequency / (float)(ActiveConfig.Maximum - ActiveConfig.Minimum);
+                tickStepWidth = drawRect.Height * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
                     double tickV = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
@@ -1450,16 +1442,16 @@ namespace Components
 
             float tickStepWidth = 0;
 
-            int TicksCount = (int)((ActiveConfig.Maximum - ActiveConfig.Minimum) / (ActiveConfig.TickFrequency));
+            int TicksCount = (int)((ActiveConfig.Maximum - ActiveConfig.Minimum) / ActiveConfig.TickFrequency);
 
-            if (((ActiveConfig.Maximum - ActiveConfig.Minimum) % (ActiveConfig.TickFrequency) == 0))
+            if (((ActiveConfig.Maximum - ActiveConfig.Minimum) % ActiveConfig.TickFrequency == 0))
             {
                 TicksCount--;
             }
 
             if (ActiveConfig.Orientation == Orientation.Horizontal)
             {
-                tickStepWidth = (float)drawRect.Width * ActiveConfig.TickFrequency / (float)(ActiveConfig.Maximum - ActiveConfig.Minimum);
+                tickStepWidth = drawRect.Width * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
                     // Thin marks start 3 pixels into the band, shorter than the thick marks drawn
@@ -1471,7 +1463,7 @@ namespace Components
             }
             else
             {
-                tickStepWidth = (float)drawRect.Height * ActiveConfig.TickFrequency / (float)(ActiveConfig.Maximum - ActiveConfig.Minimum);
+                tickStepWidth = drawRect.Height * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
                     g.DrawLine(aPen, drawRect.Left + 3, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)), drawRect.Right, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)));

@@ -156,8 +156,7 @@ namespace RegistryAccess
                 {
                     try
                     {
-                        Microsoft.Win32.RegistryKey key = pKey;
-                        int i = (int)key.GetValue(ident, Convert.ToInt32(defaultvalue));
+                        int i = (int)pKey.GetValue(ident, Convert.ToInt32(defaultvalue));
                         res = (i != 0);
                     }
                     catch

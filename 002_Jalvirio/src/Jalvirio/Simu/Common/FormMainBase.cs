@@ -539,7 +539,7 @@ namespace Jalvirio.Simu.Common
 			{
 				// -1 makes the next InitOptions see a change again, so the new options reach
 				// SetSWOptions on the following start.
-				ini.WriteInteger("SWOptions", "ActOption", (int)-1);
+				ini.WriteInteger("SWOptions", "ActOption", -1);
 			}
 			else
 			{
@@ -671,8 +671,7 @@ namespace Jalvirio.Simu.Common
 			if (u32_RedLED[0] != u32_RedLEDOld)
 			{
 				u32_RedLEDOld = u32_RedLED[0];
-				uint val = (uint)u32_RedLEDOld;
-				switch(val)
+				switch(u32_RedLEDOld)
 				{
 					case 1:
 			           led_Red.LedOn();
@@ -693,7 +692,7 @@ namespace Jalvirio.Simu.Common
 			if (u32_SDCardLed[0] != u32_SDCardLEDOld)
 			{
 				u32_SDCardLEDOld = u32_SDCardLed[0];
-				switch((uint)u32_SDCardLEDOld)
+				switch(u32_SDCardLEDOld)
 				{
 					case 1:
 			           led_SDCard.LedOn();
@@ -806,9 +805,8 @@ namespace Jalvirio.Simu.Common
 					
 				f.GetSWOptions(Vars.st_SWOptions);
 				
-				ConstantsBase.EN_SW_Options NewOption = (ConstantsBase.EN_SW_Options)0;
 				//Neues Optionsword auslesen
-				NewOption = (ConstantsBase.EN_SW_Options)0;
+				ConstantsBase.EN_SW_Options NewOption = (ConstantsBase.EN_SW_Options)0;
 				// Only options that are both enabled and checked go into the new mask.
 				foreach (GlobalVars.ST_SW_Option swoption in Vars.st_SWOptions)
 				{
@@ -998,7 +996,7 @@ namespace Jalvirio.Simu.Common
 			
 			// Only the low 16 bits of WParam are taken as the key code. The value is computed for
 			// every message but only used for 256 and 257.
-			Keys num = (Keys)((int)msg.WParam & (Convert.ToUInt32(0xFFFF)));
+			Keys num = (Keys)((int)msg.WParam & 0xFFFF);
 
 			int val;
 			
