@@ -83,7 +83,7 @@ namespace Components
             lock (this)
             {
                 float startvalue = 0;
-                float endvalue = 0;
+                float oldvalue = 0;
                 PointF P = new PointF(e.X, e.Y);
                 if (m_leftButtonDown)
                 {
@@ -166,15 +166,14 @@ namespace Components
                                 startvalue = (int)startvalue + ActiveConfig.SmallChange;
                             }
                         }
-                        endvalue = m_value;
+                        oldvalue = m_value;
                         // The setter clamps to Minimum..Maximum and raises ValueChanged itself
                         // whenever the input differs from the stored value.
                         Value = ActiveConfig.Minimum + startvalue;
                         Invalidate();
 
-                        // endvalue is the value before this move. Scroll is raised only when the
-                        // move changed the value.
-                        if (endvalue != m_value)
+                        // Scroll is raised only when the move changed the value.
+                        if (oldvalue != m_value)
                         {
                             OnScroll();
                         }
@@ -199,7 +198,7 @@ namespace Components
             lock (this)
             {
                 float startvalue = 0;
-                float endvalue = 0;
+                float oldvalue = 0;
                 PointF P = new PointF(e.X, e.Y);
                 // m_trackerRect is the rectangle from the last paint. Before the first paint it is
                 // empty, so every click takes the jump path.
@@ -266,7 +265,7 @@ namespace Components
                             }
                             break;
                     }
-                    endvalue = m_value;
+                    oldvalue = m_value;
                     // The three branches keep startvalue within 0..Maximum-Minimum, so the field
                     // is written directly without the setter's clamp.
                     m_value = ActiveConfig.Minimum + startvalue;
@@ -274,7 +273,7 @@ namespace Components
 
                     // Unlike the drag path, this is the only place that raises ValueChanged for a
                     // click jump, because the setter is bypassed.
-                    if (endvalue != m_value)
+                    if (oldvalue != m_value)
                     {
                         OnScroll();
                         OnValueChanged(m_value);
@@ -533,18 +532,17 @@ namespace Components
                 // everything on both sides: 5+14+7+20+7+14+5 = 72. Only the cross-axis dimension
                 // is computed; the other keeps the current client size.
                 Size fitSize;
-                // The local Height shadows the control's Height property in this getter. Here it
-                // means the thickness of a label band, measured from the Maximum text.
-                float Height;
+                // The thickness of a label band, measured from the Maximum text.
+                float labelThickness;
                 Graphics g = CreateGraphics();
                 float lastMeasureDim = 0;
                 // Horizontal
                 if (ActiveConfig.Orientation == Orientation.Horizontal)
                 {
                     lastMeasureDim = ActiveConfig.IndentHeight;
-                    Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
+                    labelThickness = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
                     // The label band is always reserved, as in OnPaint.
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -556,7 +554,7 @@ namespace Components
                         lastMeasureDim += ActiveConfig.TickHeight;
                     }
                     // The label band is always reserved, as in OnPaint.
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     lastMeasureDim += ActiveConfig.IndentHeight;
                     fitSize = new Size(ClientRectangle.Width, (int)lastMeasureDim);
                 }
@@ -564,9 +562,9 @@ namespace Components
                 else
                 {
                     lastMeasureDim = ActiveConfig.IndentWidth;
-                    Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
+                    labelThickness = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
                     // The label band is always reserved, as in OnPaint.
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -578,7 +576,7 @@ namespace Components
                         lastMeasureDim += ActiveConfig.TickHeight;
                     }
                     // The label band is always reserved, as in OnPaint.
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     lastMeasureDim += ActiveConfig.IndentWidth;
                     fitSize = new Size((int)lastMeasureDim, ClientRectangle.Height);
                 }
@@ -600,7 +598,7 @@ namespace Components
                 // This uses the same band arithmetic as OnPaint, but the result comes from a fresh
                 // CreateGraphics instead of the paint Graphics.
                 RectangleF trackRect;
-                float Height;
+                float labelThickness;
                 Graphics g = this.CreateGraphics();
 
                 // Lineal-Bereich
@@ -612,9 +610,9 @@ namespace Components
                 if (ActiveConfig.Orientation == Orientation.Horizontal)
                 {
                     lastMeasureDim = ActiveConfig.IndentHeight;
-                    Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
+                    labelThickness = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
                     // The label band is always reserved, as in OnPaint.
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -640,9 +638,9 @@ namespace Components
                 else
                 {
                     lastMeasureDim = ActiveConfig.IndentWidth;
-                    Height = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
+                    labelThickness = g.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
                     // The label band is always reserved, as in OnPaint.
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     if (ActiveConfig.TickStyle == TickStyle.TopLeft || ActiveConfig.TickStyle == TickStyle.Both)
                     {
                         lastMeasureDim += ActiveConfig.TickHeight + 1;
@@ -763,7 +761,7 @@ namespace Components
                 float lastMeasureDim;
                 RectangleF drawRect;
                 RectangleF drawRectF;
-                float Height;
+                float labelThickness;
 
                 //Validierung ob es eine Config gibt, wenn nicht wird eine Default Config erzeugt.
                 if (m_configCollection == null || m_configCollection.Count <= 0)
@@ -814,10 +812,10 @@ namespace Components
                 if (ActiveConfig.Orientation == Orientation.Horizontal)
                 {
                     lastMeasureDim = ActiveConfig.IndentHeight;
-                    Height = e.Graphics.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
+                    labelThickness = e.Graphics.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Height;
 
                     // Beschriftung außen links zeichnen.
-                    drawRectF = new RectangleF(drawRect.Left, lastMeasureDim, drawRect.Width, Height);
+                    drawRectF = new RectangleF(drawRect.Left, lastMeasureDim, drawRect.Width, labelThickness);
                     // The band is inset by half the tracker width on each side. At Minimum the
                     // tracker's centre then sits on tick 0 at the band's left edge, and at Maximum
                     // it sits on the band's right edge. Tick, label and default-range rectangles
@@ -825,7 +823,7 @@ namespace Components
                     drawRectF.Inflate(-ActiveConfig.TrackerSize.Width / 2, 0);
                     // The label band is always reserved here, whether or not TextTickStyle shows
                     // labels on this side.
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.TopRight);
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.TopLeft);
                     if (ActiveConfig.TextTickStyle == TickStyle.TopLeft || ActiveConfig.TextTickStyle == TickStyle.Both)
@@ -844,12 +842,12 @@ namespace Components
                     }
 
                     // Zeichne Zero-Tracker (Regler)
-                    float currPostionX;
+                    float currPositionX;
                     // When Maximum equals Minimum the tracker is pinned to the start, which avoids
                     // dividing by zero.
                     if (ActiveConfig.Maximum == ActiveConfig.Minimum)
                     {
-                        currPostionX = drawRect.Left;
+                        currPositionX = drawRect.Left;
                     }
                     else
                     {
@@ -857,11 +855,11 @@ namespace Components
                         // The tracker's left edge moves over the draw width minus its own width.
                         // Example: client width 220, indent 10 gives a draw width of 200. With
                         // tracker 20 and value 50 of 0..100, 180*0.5 + 10 = 100.
-                        currPostionX = (((drawRect.Width - ActiveConfig.TrackerSize.Width) * (m_value - ActiveConfig.Minimum)) / (ActiveConfig.Maximum - ActiveConfig.Minimum) + drawRect.Left);
+                        currPositionX = (((drawRect.Width - ActiveConfig.TrackerSize.Width) * (m_value - ActiveConfig.Minimum)) / (ActiveConfig.Maximum - ActiveConfig.Minimum) + drawRect.Left);
                     }
                     // The painted rectangle is stored so that MouseDown can hit-test against
                     // exactly what the user sees.
-                    m_trackerRect = new RectangleF(currPostionX, lastMeasureDim, ActiveConfig.TrackerSize.Width, ActiveConfig.TrackerSize.Height);
+                    m_trackerRect = new RectangleF(currPositionX, lastMeasureDim, ActiveConfig.TrackerSize.Width, ActiveConfig.TrackerSize.Height);
 
                     // Zeichnet Track.
                     drawRectF = new RectangleF(drawRect.Left, lastMeasureDim + ActiveConfig.TrackerSize.Height / 2 - ActiveConfig.TrackLineHeight / 2, drawRect.Width, ActiveConfig.TrackLineHeight);
@@ -888,9 +886,9 @@ namespace Components
                         DrawThickLine(e.Graphics, drawRectF);
                     }
 									  // Beschriftung außen rechts zeichnen
-                    drawRectF = new RectangleF(drawRect.Left, lastMeasureDim, drawRect.Width, Height);
+                    drawRectF = new RectangleF(drawRect.Left, lastMeasureDim, drawRect.Width, labelThickness);
                     drawRectF.Inflate(-ActiveConfig.TrackerSize.Width / 2, 0);
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.BottomRight);
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.BottomLeft);
                     if (ActiveConfig.TextTickStyle == TickStyle.BottomRight || ActiveConfig.TextTickStyle == TickStyle.Both)
@@ -903,13 +901,12 @@ namespace Components
                     // Vertikal.
                     lastMeasureDim = ActiveConfig.IndentWidth;
                     // For vertical layout the label band thickness is the width of the Maximum
-                    // string. The local Height shadows the control's Height property throughout
-                    // this method.
-                    Height = e.Graphics.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
+                    // string.
+                    labelThickness = e.Graphics.MeasureString(ActiveConfig.Maximum.ToString(), ActiveConfig.Font).Width;
                     // Beschriftung außen links zeichnen.
-                    drawRectF = new RectangleF(lastMeasureDim, drawRect.Top, Height, drawRect.Height);
+                    drawRectF = new RectangleF(lastMeasureDim, drawRect.Top, labelThickness, drawRect.Height);
                     drawRectF.Inflate(0, -ActiveConfig.TrackerSize.Width / 2);
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.TopLeft);
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.BottomLeft);
                     if (ActiveConfig.TextTickStyle == TickStyle.TopLeft || ActiveConfig.TextTickStyle == TickStyle.Both)
@@ -928,18 +925,18 @@ namespace Components
                     }
 
                     // Zeichne Zero-Tracker (Regler)
-                    float currPostionY;
+                    float currPositionY;
                     if (ActiveConfig.Maximum == ActiveConfig.Minimum)
                     {
-                        currPostionY = drawRect.Top;
+                        currPositionY = drawRect.Top;
                     }
                     else
                     {
-                        currPostionY = (((drawRect.Height - ActiveConfig.TrackerSize.Width) * (m_value - ActiveConfig.Minimum)) / (ActiveConfig.Maximum - ActiveConfig.Minimum));
+                        currPositionY = (((drawRect.Height - ActiveConfig.TrackerSize.Width) * (m_value - ActiveConfig.Minimum)) / (ActiveConfig.Maximum - ActiveConfig.Minimum));
                     }
                     // The vertical tracker is TrackerSize.Height wide and TrackerSize.Width long,
                     // and it is placed upward from the bottom because values grow upward.
-                    m_trackerRect = new RectangleF(lastMeasureDim, drawRect.Bottom - currPostionY - ActiveConfig.TrackerSize.Width, ActiveConfig.TrackerSize.Height, ActiveConfig.TrackerSize.Width);
+                    m_trackerRect = new RectangleF(lastMeasureDim, drawRect.Bottom - currPositionY - ActiveConfig.TrackerSize.Width, ActiveConfig.TrackerSize.Height, ActiveConfig.TrackerSize.Width);
 
                     // Zeichnet Track.
                     drawRectF = new RectangleF(lastMeasureDim + ActiveConfig.TrackerSize.Height / 2 - ActiveConfig.TrackLineHeight / 2, drawRect.Top, ActiveConfig.TrackLineHeight, drawRect.Height);
@@ -962,9 +959,9 @@ namespace Components
                     }
                     
                     // Beschriftung außen rechts zeichnen
-                    drawRectF = new RectangleF(lastMeasureDim, drawRect.Top, Height, drawRect.Height);
+                    drawRectF = new RectangleF(lastMeasureDim, drawRect.Top, labelThickness, drawRect.Height);
                     drawRectF.Inflate(0, -ActiveConfig.TrackerSize.Width / 2);
-                    lastMeasureDim += Height;
+                    lastMeasureDim += labelThickness;
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.TopRight);
                     DrawAdditionalText(e.Graphics, drawRectF, ActiveConfig.Font, ActiveConfig.ForeColor, EHTrackBarConfig.CornerPosition.BottomRight);
                     if (ActiveConfig.TextTickStyle == TickStyle.BottomRight || ActiveConfig.TextTickStyle == TickStyle.Both)
@@ -1018,7 +1015,7 @@ namespace Components
             // Each triangle or bar shape is passed as an outline plus an inner polygon inset by 3
             // pixels, which the helper uses for the highlight.
             PointF[] trianglePoints = new PointF[3];
-            PointF[] lightningPoints = new PointF[3];
+            PointF[] highlightPoints = new PointF[3];
 
             switch (ActiveConfig.TrackerView)
             {
@@ -1029,37 +1026,37 @@ namespace Components
                     trianglePoints[0] = new PointF(drawRectF.Left, (drawRectF.Top + drawRectF.Bottom) / 2);
                     trianglePoints[1] = new PointF(drawRectF.Right, drawRectF.Top);
                     trianglePoints[2] = new PointF(drawRectF.Right, drawRectF.Bottom);
-                    lightningPoints[0] = new PointF(trianglePoints[0].X + 3, trianglePoints[0].Y);
-                    lightningPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y + 3);
-                    lightningPoints[2] = new PointF(trianglePoints[2].X - 3, trianglePoints[2].Y - 3);
-                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, lightningPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
+                    highlightPoints[0] = new PointF(trianglePoints[0].X + 3, trianglePoints[0].Y);
+                    highlightPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y + 3);
+                    highlightPoints[2] = new PointF(trianglePoints[2].X - 3, trianglePoints[2].Y - 3);
+                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, highlightPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
                     break;
                 case EHTrackBarConfig.Tracker.RightTriangle:
                     trianglePoints[0] = new PointF(drawRectF.Right, (drawRectF.Top + drawRectF.Bottom) / 2);
                     trianglePoints[1] = new PointF(drawRectF.Left, drawRectF.Top);
                     trianglePoints[2] = new PointF(drawRectF.Left, drawRectF.Bottom);
-                    lightningPoints[0] = new PointF(trianglePoints[0].X - 3, trianglePoints[0].Y);
-                    lightningPoints[1] = new PointF(trianglePoints[1].X + 3, trianglePoints[1].Y + 3);
-                    lightningPoints[2] = new PointF(trianglePoints[2].X + 3, trianglePoints[2].Y - 3);
-                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, lightningPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
+                    highlightPoints[0] = new PointF(trianglePoints[0].X - 3, trianglePoints[0].Y);
+                    highlightPoints[1] = new PointF(trianglePoints[1].X + 3, trianglePoints[1].Y + 3);
+                    highlightPoints[2] = new PointF(trianglePoints[2].X + 3, trianglePoints[2].Y - 3);
+                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, highlightPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
                     break;
                 case EHTrackBarConfig.Tracker.TopTriangle:
                     trianglePoints[0] = new PointF((drawRectF.Left + drawRectF.Right) / 2, drawRectF.Top);
                     trianglePoints[1] = new PointF(drawRectF.Right, drawRectF.Bottom);
                     trianglePoints[2] = new PointF(drawRectF.Left, drawRectF.Bottom);
-                    lightningPoints[0] = new PointF(trianglePoints[0].X, trianglePoints[0].Y + 3);
-                    lightningPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y - 3);
-                    lightningPoints[2] = new PointF(trianglePoints[2].X + 3, trianglePoints[2].Y - 3);
-                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, lightningPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
+                    highlightPoints[0] = new PointF(trianglePoints[0].X, trianglePoints[0].Y + 3);
+                    highlightPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y - 3);
+                    highlightPoints[2] = new PointF(trianglePoints[2].X + 3, trianglePoints[2].Y - 3);
+                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, highlightPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
                     break;
                 case EHTrackBarConfig.Tracker.BottomTriangle:
                     trianglePoints[0] = new PointF(drawRectF.Left, drawRectF.Top);
                     trianglePoints[1] = new PointF(drawRectF.Right, drawRectF.Top);
                     trianglePoints[2] = new PointF((drawRectF.Left + drawRectF.Right) / 2, drawRectF.Bottom);
-                    lightningPoints[0] = new PointF(trianglePoints[0].X + 3, trianglePoints[0].Y + 3);
-                    lightningPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y + 3);
-                    lightningPoints[2] = new PointF(trianglePoints[2].X, trianglePoints[2].Y - 3);
-                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, lightningPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
+                    highlightPoints[0] = new PointF(trianglePoints[0].X + 3, trianglePoints[0].Y + 3);
+                    highlightPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y + 3);
+                    highlightPoints[2] = new PointF(trianglePoints[2].X, trianglePoints[2].Y - 3);
+                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, highlightPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
                     break;
                 case EHTrackBarConfig.Tracker.HorizontalBar:
                     // The bar is shrunk by 5 pixels across the track, so its pointed hexagon is
@@ -1073,14 +1070,14 @@ namespace Components
                     trianglePoints[3] = new PointF(drawRectF.Right, (drawRectF.Top + drawRectF.Bottom) / 2);
                     trianglePoints[4] = new PointF(drawRectF.Right - 3, drawRectF.Bottom);
                     trianglePoints[5] = new PointF(drawRectF.Left + 3, drawRectF.Bottom);
-                    lightningPoints = new PointF[6];
-                    lightningPoints[0] = new PointF(trianglePoints[0].X + 3, trianglePoints[0].Y);
-                    lightningPoints[1] = new PointF(trianglePoints[1].X, trianglePoints[1].Y + 3);
-                    lightningPoints[2] = new PointF(trianglePoints[2].X, trianglePoints[2].Y + 3);
-                    lightningPoints[3] = new PointF(trianglePoints[3].X - 3, trianglePoints[3].Y);
-                    lightningPoints[4] = new PointF(trianglePoints[4].X, trianglePoints[4].Y - 3);
-                    lightningPoints[5] = new PointF(trianglePoints[5].X, trianglePoints[5].Y - 3);
-                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, lightningPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
+                    highlightPoints = new PointF[6];
+                    highlightPoints[0] = new PointF(trianglePoints[0].X + 3, trianglePoints[0].Y);
+                    highlightPoints[1] = new PointF(trianglePoints[1].X, trianglePoints[1].Y + 3);
+                    highlightPoints[2] = new PointF(trianglePoints[2].X, trianglePoints[2].Y + 3);
+                    highlightPoints[3] = new PointF(trianglePoints[3].X - 3, trianglePoints[3].Y);
+                    highlightPoints[4] = new PointF(trianglePoints[4].X, trianglePoints[4].Y - 3);
+                    highlightPoints[5] = new PointF(trianglePoints[5].X, trianglePoints[5].Y - 3);
+                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, highlightPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
                     break;
                 case EHTrackBarConfig.Tracker.VerticalBar:
                     drawRectF = RectangleF.Inflate(drawRectF, -5, 0);
@@ -1092,14 +1089,14 @@ namespace Components
                     trianglePoints[3] = new PointF((drawRectF.Right + drawRectF.Left) / 2, drawRectF.Bottom);
                     trianglePoints[4] = new PointF(drawRectF.Left, drawRectF.Bottom - 3);
                     trianglePoints[5] = new PointF(drawRectF.Left, drawRectF.Top + 3);
-                    lightningPoints = new PointF[6];
-                    lightningPoints[0] = new PointF(trianglePoints[0].X, trianglePoints[0].Y + 3);
-                    lightningPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y);
-                    lightningPoints[2] = new PointF(trianglePoints[2].X - 3, trianglePoints[2].Y);
-                    lightningPoints[3] = new PointF(trianglePoints[3].X, trianglePoints[3].Y - 3);
-                    lightningPoints[4] = new PointF(trianglePoints[4].X + 3, trianglePoints[4].Y);
-                    lightningPoints[5] = new PointF(trianglePoints[5].X + 3, trianglePoints[5].Y);
-                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, lightningPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
+                    highlightPoints = new PointF[6];
+                    highlightPoints[0] = new PointF(trianglePoints[0].X, trianglePoints[0].Y + 3);
+                    highlightPoints[1] = new PointF(trianglePoints[1].X - 3, trianglePoints[1].Y);
+                    highlightPoints[2] = new PointF(trianglePoints[2].X - 3, trianglePoints[2].Y);
+                    highlightPoints[3] = new PointF(trianglePoints[3].X, trianglePoints[3].Y - 3);
+                    highlightPoints[4] = new PointF(trianglePoints[4].X + 3, trianglePoints[4].Y);
+                    highlightPoints[5] = new PointF(trianglePoints[5].X + 3, trianglePoints[5].Y);
+                    EHTrackBarDrawHelper.FillPolygon(g, drawRectF, trianglePoints, highlightPoints, ActiveConfig.TrackerColor, ActiveConfig.Orientation);
                     break;
                 // Any other TrackerView draws no tracker at all.
                 default:
@@ -1158,10 +1155,10 @@ namespace Components
                 {
                     textBrushHelper = textBrush;
                     // evtl. Sonderfarbe fuer 0
-                    double itickText = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
+                    double tickValue = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
                     // The zero label gets its own colour when ShowNullValue is set, and it is
                     // drawn even off the TextFrequency cadence.
-                    bool showZeroText = (itickText == 0) && ActiveConfig.ShowNullValue;
+                    bool showZeroText = (tickValue == 0) && ActiveConfig.ShowNullValue;
                     // A TextFrequency of 0 labels every tick. Otherwise only every
                     // TextFrequency-th tick is labelled, counted from Minimum.
                     if (showZeroText || ((ActiveConfig.TextFrequency == 0) || (i % ActiveConfig.TextFrequency == 0)))
@@ -1176,7 +1173,7 @@ namespace Components
                             // itself is 0.
                             textBrushHelper = new SolidBrush(ActiveConfig.NullValueTextColor);
                         }
-                        tickStr = itickText.ToString(ActiveConfig.TextFormat);
+                        tickStr = tickValue.ToString(ActiveConfig.TextFormat);
                         if (position == EHTrackBarConfig.LevelPosition.Top)
                         {
                             // draw the text above the ruler
@@ -1232,8 +1229,8 @@ namespace Components
                 {
                     textBrushHelper = textBrush;
                     // evtl. Sonderfarbe fuer 0
-                    double itickText = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
-                    bool showZeroText = (itickText == 0) && ActiveConfig.ShowNullValue;
+                    double tickValue = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
+                    bool showZeroText = (tickValue == 0) && ActiveConfig.ShowNullValue;
                     if (showZeroText || (ActiveConfig.TextFrequency == 0) || (i % ActiveConfig.TextFrequency == 0))
                     {
                         if (i == 0 && !showZeroText)
@@ -1244,7 +1241,7 @@ namespace Components
                         {
                             textBrushHelper = new SolidBrush(ActiveConfig.NullValueTextColor);
                         }
-                        tickStr = itickText.ToString(ActiveConfig.TextFormat);
+                        tickStr = tickValue.ToString(ActiveConfig.TextFormat);
                         if (position == EHTrackBarConfig.LevelPosition.Left)
                         {
                             // draw the text above the ruler
@@ -1379,10 +1376,10 @@ namespace Components
                 tickStepWidth = drawRect.Width * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
-                    double tickV = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
+                    double tickValue = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
                     // Tick 0 and the tick whose value is 0 always get a thick mark in
                     // MinValueTextColor, whatever TickThickFrequency is.
-                    if (i == 0 || tickV == 0)
+                    if (i == 0 || tickValue == 0)
                     {
                         // Thick marks start 1 pixel into the band and run 2 pixels past its far
                         // edge, so they stand out from the thin marks.
@@ -1407,8 +1404,8 @@ namespace Components
                 tickStepWidth = drawRect.Height * ActiveConfig.TickFrequency / (ActiveConfig.Maximum - ActiveConfig.Minimum);
                 for (int i = 0; i <= TicksCount; i++)
                 {
-                    double tickV = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
-                    if (i == 0 || tickV == 0)
+                    double tickValue = ActiveConfig.Minimum + (ActiveConfig.TickFrequency * i);
+                    if (i == 0 || tickValue == 0)
                     {
                         g.DrawLine(minPen, drawRect.Left, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)), drawRect.Right + 2, (float)Math.Round(drawRect.Bottom - (tickStepWidth * i)));
                     }
@@ -1485,7 +1482,7 @@ namespace Components
                 return;
             }
 
-            float ticksWidth;
+            float pixelsPerUnit;
 
             int TicksCount = (int)((double)(ActiveConfig.Maximum - ActiveConfig.Minimum) / (double)(ActiveConfig.TickFrequency));
 
@@ -1505,32 +1502,32 @@ namespace Components
                 drawRect.Inflate(0, -ActiveConfig.TrackerSize.Width / 2);
             }
 
-            float minDateX;
-            float maxDateX;
-            float minDateY;
-            float maxDateY;
+            float minOffsetX;
+            float maxOffsetX;
+            float minOffsetY;
+            float maxOffsetY;
 
             if (ActiveConfig.Orientation == Orientation.Horizontal)
             {
-                // This is pixels per value unit. Example: width 180 and range 100 give 1.8. A
+                // Example: width 180 and range 100 give 1.8 pixels per value unit. A
                 // DefaultRangeMin of 20 with Minimum 0 lands 36 pixels from the left edge.
-                ticksWidth = drawRect.Width / (ActiveConfig.Maximum - ActiveConfig.Minimum);
-                minDateX = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMin);
-                maxDateX = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMax);
+                pixelsPerUnit = drawRect.Width / (ActiveConfig.Maximum - ActiveConfig.Minimum);
+                minOffsetX = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMin);
+                maxOffsetX = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMax);
                 // The computed positions are stored on the active config as a side effect of
                 // painting.
-                ActiveConfig.DefaultMinPos = (float)Math.Round(drawRect.Left + minDateX * ticksWidth);
-                ActiveConfig.DefaultMaxPos = (float)Math.Round(drawRect.Left + maxDateX * ticksWidth);
+                ActiveConfig.DefaultMinPos = (float)Math.Round(drawRect.Left + minOffsetX * pixelsPerUnit);
+                ActiveConfig.DefaultMaxPos = (float)Math.Round(drawRect.Left + maxOffsetX * pixelsPerUnit);
             }
             else
             {
                 // For vertical layout the range is measured upward from the bottom edge, matching
                 // the tick layout.
-                ticksWidth = drawRect.Height / (ActiveConfig.Maximum - ActiveConfig.Minimum);
-                minDateY = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMin);
-                maxDateY = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMax);
-                ActiveConfig.DefaultMinPos = (float)Math.Round(drawRect.Bottom - minDateY * ticksWidth);
-                ActiveConfig.DefaultMaxPos = (float)Math.Round(drawRect.Bottom - maxDateY * ticksWidth);
+                pixelsPerUnit = drawRect.Height / (ActiveConfig.Maximum - ActiveConfig.Minimum);
+                minOffsetY = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMin);
+                maxOffsetY = Math.Abs(ActiveConfig.Minimum - ActiveConfig.DefaultRangeMax);
+                ActiveConfig.DefaultMinPos = (float)Math.Round(drawRect.Bottom - minOffsetY * pixelsPerUnit);
+                ActiveConfig.DefaultMaxPos = (float)Math.Round(drawRect.Bottom - maxOffsetY * pixelsPerUnit);
 
             }
             // The maximum position is passed before the minimum position.

@@ -36,7 +36,7 @@ namespace EHTrackBar
         Attribute[] m_tickHeightAttrib;
         Attribute[] m_tickFrequencyAttrib;
         Attribute[] m_tickThickFrequencyAttrib;
-        Attribute[] m_tickTickHeightAttrib;
+        Attribute[] m_tickThickHeightAttrib;
         Attribute[] m_tickColorAttrib;
         Attribute[] m_trackLineHeightAttrib;
         Attribute[] m_trackerColorAttrib;
@@ -54,7 +54,7 @@ namespace EHTrackBar
         Attribute[] m_tickStyleAttrib;
         Attribute[] m_textTickStyleAttrib;
         Attribute[] m_nameAttrib;
-        Attribute[] m_activAttrib;
+        Attribute[] m_activeAttrib;
         #endregion
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace EHTrackBar
             Init();
         }
 
-        #region Init();
+        #region Init
         /// <summary>
         /// Every set uses the same category, "Behavior", so the grid groups all entries together.
         /// The DisplayNameAttribute text is what the user sees, not the property name.
@@ -86,7 +86,7 @@ namespace EHTrackBar
                  new ReadOnlyAttribute(false)
             };
 
-            m_activAttrib = new Attribute[6] 
+            m_activeAttrib = new Attribute[6] 
             {
                  new CategoryAttribute("Behavior"),
                  new DisplayNameAttribute("Aktiv"), 
@@ -357,7 +357,7 @@ namespace EHTrackBar
                  new ReadOnlyAttribute(false)
             };
 
-            m_tickTickHeightAttrib = new Attribute[6] 
+            m_tickThickHeightAttrib = new Attribute[6] 
             {
                  new CategoryAttribute("Behavior"),
                  new DisplayNameAttribute("Dicke der Striche"), 
@@ -577,7 +577,7 @@ namespace EHTrackBar
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickThickFrequency", typeof(float), m_tickThickFrequencyAttrib));
 
-            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickThickHeight", typeof(float), m_tickTickHeightAttrib));
+            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickThickHeight", typeof(float), m_tickThickHeightAttrib));
 
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "TickColor", typeof(System.Drawing.Color), m_tickColorAttrib));
 
@@ -617,7 +617,7 @@ namespace EHTrackBar
             // together with the rest, in the grid's own ordering.
             properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "Name", typeof(string), m_nameAttrib));
 
-            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "Active", typeof(bool), m_activAttrib));
+            properties.Add(TypeDescriptor.CreateProperty(typeof(EHTrackBarConfig), "Active", typeof(bool), m_activeAttrib));
 
     
             // The caller gets a fresh collection it may change without affecting later calls.
