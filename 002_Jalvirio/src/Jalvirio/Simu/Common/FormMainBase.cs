@@ -226,8 +226,8 @@ namespace Jalvirio.Simu.Common
 		
 			// 0 selects the adapter and MAC setup, and any other value selects the port-based
 			// setup.
-			byte bok = DLLFkts.ETH_WinSock();
-			if (bok == 0)
+			byte winSock = DLLFkts.ETH_WinSock();
+			if (winSock == 0)
 			{
 				CheckMAC();
 					
@@ -482,8 +482,8 @@ namespace Jalvirio.Simu.Common
 					{
 						foreach (string s in mac)
 						{
-							int sII = Convert.ToInt32(s, 16);
-							if ((sII < 0) || (sII > 255))
+							int octet = Convert.ToInt32(s, 16);
+							if ((octet < 0) || (octet > 255))
 							{
 								throw new Exception("Invalid MAC address");
 							}
@@ -636,12 +636,12 @@ namespace Jalvirio.Simu.Common
 					// Option2 carries the SW options as bits, bit i for option i, so 0x0005
 					// switches on options 0 and 2. Enabled is not checked here, unlike in
 					// OpenOptions. Option1 goes to HW option 5.
-					int g = (int)Option2[0];
+					int bits = (int)Option2[0];
 					for (uint i = 0; i < ConstantsBase.MAX_SW_OPTIONS; i++)
 					{
-						Vars.st_SWOptions[i].Value = ((g & 0x0001) == 1);
+						Vars.st_SWOptions[i].Value = ((bits & 0x0001) == 1);
 						
-						g = g >> 1;
+						bits = bits >> 1;
 						if (Vars.st_SWOptions[i].Value)
 						{
 							Vars.u32_SW_Option = Vars.u32_SW_Option | Vars.st_SWOptions[i].Option;
@@ -825,13 +825,13 @@ namespace Jalvirio.Simu.Common
 
 				f.GetHWOptions(Vars.st_HWOptions, ref newSWOption);
 				
-				int ss,su;		
+				int sdSize,usbSize;		
 				// The auto-insert flags are written straight into GlobalVars.
-				f.GetMassStorage(out ss, out su, out GlobalVars.AutoInsertSD, out GlobalVars.AutoInsertUSBStick);	
-				if ((ss != GlobalVars.SDCardSize) || (su != GlobalVars.USBStickSize))
+				f.GetMassStorage(out sdSize, out usbSize, out GlobalVars.AutoInsertSD, out GlobalVars.AutoInsertUSBStick);	
+				if ((sdSize != GlobalVars.SDCardSize) || (usbSize != GlobalVars.USBStickSize))
 				{
-					GlobalVars.SDCardSize = ss;
-					GlobalVars.USBStickSize = su;
+					GlobalVars.SDCardSize = sdSize;
+					GlobalVars.USBStickSize = usbSize;
 					
 					SetMassStorage();
 				}
@@ -840,18 +840,18 @@ namespace Jalvirio.Simu.Common
 				// bOptionChanged makes SaveOptions store ActOption -1.
 				if (newSWOption)
 				{
-	                GlobalVars.SDCardSize = ss;
-	                GlobalVars.USBStickSize = su;
+	                GlobalVars.SDCardSize = sdSize;
+	                GlobalVars.USBStickSize = usbSize;
 					
 					bOptionChanged = true;
 					
 					//reset Simulation
 					Restart();
 				}
-				else if ((ss != GlobalVars.SDCardSize) || (su != GlobalVars.USBStickSize))
+				else if ((sdSize != GlobalVars.SDCardSize) || (usbSize != GlobalVars.USBStickSize))
 				{
-	                GlobalVars.SDCardSize = ss;
-	                GlobalVars.USBStickSize = su;
+	                GlobalVars.SDCardSize = sdSize;
+	                GlobalVars.USBStickSize = usbSize;
 					
 					SetMassStorage();
 				}
@@ -966,7 +966,7 @@ namespace Jalvirio.Simu.Common
 		}
 		#endregion
 		
-		#region Keyborad-Input...
+		#region Keyboard-Input...
 		protected virtual bool HandleMsg()
 		{
 			return false;

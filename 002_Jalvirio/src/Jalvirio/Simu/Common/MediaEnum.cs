@@ -9,7 +9,7 @@ namespace Jalvirio.Simu.Common
             [Description("256 MB")]
             Size256MB,
             [Description("512 MB")]
-            Size51MB,
+            Size512MB,
             [Description("1 GB")]
             Size1GB,
             [Description("2 GB")]
