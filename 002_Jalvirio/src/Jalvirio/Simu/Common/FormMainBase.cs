@@ -579,7 +579,7 @@ namespace Jalvirio.Simu.Common
 			
 
 			if (this.Top < Screen.PrimaryScreen.WorkingArea.Top || 
-			    this.Top >= Screen.PrimaryScreen.WorkingArea.Height)
+			    this.Top >= Screen.PrimaryScreen.WorkingArea.Bottom)
 			{
 				this.Top = 50;
 			}
